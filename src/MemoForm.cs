@@ -882,7 +882,7 @@ namespace SimpleMemo
         {
             if (this.IsPassword && IsOpenPasswordState)
             {
-                string decodepassword = Encrypt.DecryptString(this.Password, "YOUR_PASSWORD_KEY");
+                string decodepassword = Encrypt.DecryptString(this.Password, "MEMO_PASSWORD_KEY_PLACEHOLDER");
                 this.TxbMemo.Text = Encrypt.EncryptString(this.TxbMemo.Rtf, decodepassword);
                 this.TxbMemo.SaveFile(this.FileName);
             }
