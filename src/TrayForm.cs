@@ -276,7 +276,7 @@ namespace SimpleMemo
 			{
 				if (file.Extension.ToLower().CompareTo(".smd") == 0)
 				{
-					MemoForm memoform = new MemoForm(file.FullName);
+					MemoForm memoform = new MemoForm(DataPath() + file.Name);
 					memoform.TxbMemo.LoadFile(memoform.FileName);
 
 					string memoInfoPath = file.FullName.Replace(".smd", ".sif");
@@ -327,7 +327,7 @@ namespace SimpleMemo
 			{
 				if (file.Extension.ToLower().CompareTo(".smd") == 0)
 				{
-					MemoForm memoform = new MemoForm(file.FullName);
+					MemoForm memoform = new MemoForm(DataPath() + file.Name);
 					memoform.TxbMemo.LoadFile(memoform.FileName);
 
 					string memoInfoPath = file.FullName.Replace(".smd", ".sif");
