@@ -6,4 +6,5 @@
 #   start-with-system value there) exists on Windows; Mono keeps the registry in folders.
 export MONO_IOMAP=all
 export FONTCONFIG_FILE="$PWD/stubs/fonts.conf"
-mkdir -p /etc/mono/registry/LocalMachine/software/microsoft/windows/currentversion/run
+run_key=/etc/mono/registry/LocalMachine/software/microsoft/windows/currentversion/run
+mkdir -p "$run_key" 2>/dev/null || sudo mkdir -p "$run_key"
