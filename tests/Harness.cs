@@ -121,15 +121,23 @@ namespace SimpleMemo.Tests
     /// </summary>
     static class Dialogs
     {
-        static readonly Queue<KeyValuePair<DialogResult, string>> answers = new Queue<KeyValuePair<DialogResult, string>>();
+        static readonly Queue<KeyValuePair<DialogResult, Action<CommonDialog>>> answers = new Queue<KeyValuePair<DialogResult, Action<CommonDialog>>>();
         static System.Windows.Forms.Timer timer;
 
         /// <summary>The text of each message box shown since the last Reset.</summary>
         public static readonly List<string> Messages = new List<string>();
 
-        public static void Answer(DialogResult result, string folder = null)
+        /// <summary>Queues one answer; fill sets a common dialog's choice (folder, font, colour).</summary>
+        public static void Answer(DialogResult result, Action<CommonDialog> fill = null)
         {
-            answers.Enqueue(new KeyValuePair<DialogResult, string>(result, folder));
+            answers.Enqueue(new KeyValuePair<DialogResult, Action<CommonDialog>>(result, fill));
+        }
+
+        /// <summary>Forgets earlier answers and messages; starts the timer on the UI thread.</summary>
+        public static void Reset()
+        {
+            answers.Clear();
+            Messages.Clear();
             if (timer == null)
             {
                 timer = new System.Windows.Forms.Timer { Interval = 20 };
@@ -138,20 +146,14 @@ namespace SimpleMemo.Tests
             }
         }
 
-        public static void Reset()
-        {
-            answers.Clear();
-            Messages.Clear();
-        }
-
         static void Tick(object sender, EventArgs e)
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().Where(x => x.Modal && x.Visible).ToList())
             {
-                KeyValuePair<DialogResult, string> answer = answers.Count > 0 ? answers.Dequeue() : new KeyValuePair<DialogResult, string>(DialogResult.Cancel, null);
+                KeyValuePair<DialogResult, Action<CommonDialog>> answer = answers.Count > 0 ? answers.Dequeue() : new KeyValuePair<DialogResult, Action<CommonDialog>>(DialogResult.Cancel, null);
                 FieldInfo text = form.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 if (text != null) Messages.Add((string)text.GetValue(form));
-                if (answer.Value != null) App.Get<FolderBrowserDialog>(form, "owner").SelectedPath = answer.Value;
+                answer.Value?.Invoke(App.Get<CommonDialog>(form, "owner"));
                 form.DialogResult = answer.Key;
             }
         }

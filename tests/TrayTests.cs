@@ -202,7 +202,7 @@ namespace SimpleMemo.Tests
                 App.Click(App.Tray, "newTrayMenuItem");
                 MemoForm extra = App.Notes.Single(x => x.Title == "메모1");
 
-                Dialogs.Answer(DialogResult.OK, Directory.GetDirectories(target).Single());
+                Dialogs.Answer(DialogResult.OK, x => ((FolderBrowserDialog)x).SelectedPath = Directory.GetDirectories(target).Single());
                 Dialogs.Answer(DialogResult.Yes);
                 Dialogs.Answer(DialogResult.OK);
                 App.Click(App.Tray, "restoreTrayMenuItem");
@@ -330,7 +330,7 @@ namespace SimpleMemo.Tests
             string folder = Path.Combine(Path.GetTempPath(), "simple-memo-" + name);
             if (Directory.Exists(folder)) Directory.Delete(folder, true);
             Directory.CreateDirectory(folder);
-            Dialogs.Answer(DialogResult.OK, folder);
+            Dialogs.Answer(DialogResult.OK, x => ((FolderBrowserDialog)x).SelectedPath = folder);
             Dialogs.Answer(DialogResult.OK);
             // Opening the folder last is Process.Start(folder): Mono here has no working shell
             // opener (README), so it may throw once the backup is complete.

@@ -1,0 +1,270 @@
+using System;
+using System.ComponentModel;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace SimpleMemo.Tests
+{
+    public class MemoTests
+    {
+        static MemoForm StartWithOneNote(string text)
+        {
+            App.Start();
+            MemoForm note = App.Notes.Single();
+            note.Memo = text;
+            return note;
+        }
+
+        static void Key(MemoForm note, Keys keys) => App.Raise(note, "txbMemo_KeyDown", new KeyEventArgs(keys));
+
+        [Fact]
+        public void EditMenuAndShortcutsChangeTheText()
+        {
+            App.Run(() =>
+            {
+                RichTextBox box = StartWithOneNote("abc").TxbMemo;
+                MemoForm note = App.Notes.Single();
+                App.Click(note, "allSelectTextBoxMenuItem");
+                App.Click(note, "cutTextBoxMenuItem");
+                Assert.Equal("", box.Text);
+                App.Click(note, "pasteTextBoxMenuItem");
+                Assert.Equal("abc", box.Text.TrimEnd());
+
+                App.Click(note, "allSelectTextBoxMenuItem");
+                float size = box.SelectionFont.Size;
+                App.Click(note, "boldTextBoxMenuItem");
+                App.Click(note, "bigTextBoxMenuItem");
+                Assert.True(box.SelectionFont.Bold);
+                Assert.Equal(size + 1, box.SelectionFont.Size);
+                Key(note, Keys.Shift | Keys.Alt | Keys.B);
+                Key(note, Keys.Shift | Keys.Alt | Keys.R);
+                Assert.False(box.SelectionFont.Bold);
+                Assert.Equal(size, box.SelectionFont.Size);
+
+                Dialogs.Answer(DialogResult.OK, x => ((ColorDialog)x).Color = Color.Red);
+                App.Click(note, "fontColorTextBoxMenuItem");
+                Assert.Equal(Color.Red.ToArgb(), box.SelectionColor.ToArgb());
+
+                box.Select(0, 0);
+                App.Raise(note, "cmsTextBoxMenu_Opening", new CancelEventArgs());
+                App.Click(note, "Time1TextBoxMenuItem");
+                Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + "abc", box.Text.TrimEnd());
+            });
+        }
+
+        [Fact]
+        public void SaveMenuAndCtrlSWriteTheNoteFile()
+        {
+            App.Run(() =>
+            {
+                MemoForm note = StartWithOneNote("menu");
+                App.Click(note, "SaveMemoMenuItem");
+                Assert.Equal("menu", App.Text(note.FileName));
+                note.Memo = "keys";
+                Key(note, Keys.Control | Keys.S);
+                Assert.Equal("keys", App.Text(note.FileName));
+            });
+        }
+
+        [Fact]
+        public void TitleInputWritesTheTitleOrLeavesIt()
+        {
+            App.Run(() =>
+            {
+                MemoForm note = StartWithOneNote("");
+                App.Click(note, "titleMemoMenuItem");
+                TitleInputForm input = App.Open<TitleInputForm>();
+                Assert.Equal("Simple Memo 가이드", input.TxbTitle);
+                input.TxbTitle = "장보기";
+                App.Click(input, "btnOK");
+                Assert.Null(App.Open<TitleInputForm>());
+                Assert.Equal("장보기", note.Title);
+                Assert.Equal("장보기", FileManager.ReadMemoInfo(note.FileInfoName)[7]);
+
+                App.Click(note, "titleTitleMenuItem");
+                App.Open<TitleInputForm>().TxbTitle = "버릴 제목";
+                App.Click(App.Open<TitleInputForm>(), "btnCancel");
+                Assert.Equal("장보기", note.Title);
+                Assert.Equal("장보기", FileManager.ReadMemoInfo(note.FileInfoName)[7]);
+            });
+        }
+
+        [Fact]
+        public void ColourPinAndWholeNoteFont()
+        {
+            App.Run(() =>
+            {
+                MemoForm note = StartWithOneNote("abc");
+                App.Click(note, "colorMemoMenuItem5");
+                Assert.Equal(Color.FromArgb(218, 208, 241).ToArgb(), note.TitleBarColor.ToArgb());
+                Assert.Equal(Color.FromArgb(151, 123, 217).ToArgb(), note.BackColor.ToArgb());
+                string[] info = FileManager.ReadMemoInfo(note.FileInfoName);
+                Assert.Equal(Color.FromArgb(151, 123, 217).ToArgb().ToString(), info[4]);
+                Assert.Equal(Color.FromArgb(218, 208, 241).ToArgb().ToString(), info[5]);
+
+                App.Click(note, "fixMemoMenuItem");
+                Assert.True(note.TopMost);
+                Assert.True(App.Get<ToolStripMenuItem>(note, "fixTitleMenuItem").Checked);
+                App.Click(note, "fixTitleMenuItem");
+                Assert.False(note.TopMost);
+
+                Dialogs.Answer(DialogResult.OK, x => ((FontDialog)x).Font = new Font("굴림", 14));
+                App.Click(note, "fontMemoMenuItem");
+                Assert.Equal(14, note.MemoFont.Size);
+                Dialogs.Answer(DialogResult.OK, x => ((ColorDialog)x).Color = Color.Blue);
+                App.Click(note, "fontColorMemoMenuItem");
+                Assert.Equal(Color.Blue.ToArgb(), note.MemoFontColor.ToArgb());
+            });
+        }
+
+        [Fact]
+        public void FoldAndUnfoldByTitleDoubleClickKeepTheRightEdge()
+        {
+            App.Run(() =>
+            {
+                MemoForm note = StartWithOneNote("");
+                Rectangle open = note.Bounds;
+                App.Raise(note, "pnlTitle_DoubleClick", EventArgs.Empty);
+                Assert.True(note.IsFold);
+                Assert.Equal(new Rectangle(open.Right - 200, open.Top, 200, 24), note.Bounds);
+                string[] info = FileManager.ReadMemoInfo(note.FileInfoName);
+                Assert.Equal(new[] { "True", "200, 24", "284, 364", "200, 24" }, info.Take(4));
+
+                App.Raise(note, "pnlTitle_DoubleClick", EventArgs.Empty);
+                Assert.False(note.IsFold);
+                Assert.Equal(open, note.Bounds);
+                Assert.Equal("False", FileManager.ReadMemoInfo(note.FileInfoName)[0]);
+            });
+        }
+
+        static void SetPassword(MemoForm note, string password, string check)
+        {
+            App.Click(note, "passwordMemoMenuItem");
+            PasswordSettingForm form = App.Open<PasswordSettingForm>();
+            App.Get<TextBox>(form, "txbPassword").Text = password;
+            App.Get<TextBox>(form, "txbPasswordCheck").Text = check;
+            App.Click(form, "btnOK");
+        }
+
+        static void EnterPassword(string password)
+        {
+            PasswordInputForm form = App.Open<PasswordInputForm>();
+            App.Get<TextBox>(form, "txbPassword").Text = password;
+            App.Click(form, "btnOK");
+        }
+
+        [Fact]
+        public void LockedNoteIsEncryptedWhenFoldedAndItsPasswordUnfoldsIt()
+        {
+            App.Run(() =>
+            {
+                MemoForm note = StartWithOneNote("secret");
+                SetPassword(note, "pw", "pw");
+                Assert.True(note.IsPassword && note.BtnLockVisible);
+                string[] info = FileManager.ReadMemoInfo(note.FileInfoName);
+                Assert.Equal("True", info[8]);
+                Assert.Equal("pw", Encrypt.DecryptString(info[9], "MEMO_PASSWORD_KEY_PLACEHOLDER"));
+
+                App.Click(note, "foldMemoMenuItem");
+                string locked = App.Text(note.FileName);
+                Assert.DoesNotContain("secret", locked);
+                Assert.Contains("secret", Encrypt.DecryptString(locked, "pw"));
+
+                App.Raise(note, "pnlTitle_DoubleClick", EventArgs.Empty);
+                EnterPassword("pw");
+                Assert.Null(App.Open<PasswordInputForm>());
+                Assert.False(note.IsFold);
+                Assert.True(note.IsPassword);
+                Assert.Equal("secret", note.Memo.TrimEnd());
+                Assert.Equal("secret", App.Text(note.FileName).TrimEnd());
+                Assert.Empty(Dialogs.Messages);
+            });
+        }
+
+        [Fact]
+        public void EmptyMismatchedAndWrongPasswordsAreRefused()
+        {
+            App.Run(() =>
+            {
+                MemoForm note = StartWithOneNote("secret");
+                SetPassword(note, "", "");
+                PasswordSettingForm form = App.Open<PasswordSettingForm>();
+                App.Get<TextBox>(form, "txbPassword").Text = "pw";
+                App.Get<TextBox>(form, "txbPasswordCheck").Text = "wp";
+                App.Click(form, "btnOK");
+                Assert.Equal(2, Dialogs.Messages.Count);
+                Assert.False(form.IsDisposed || note.IsPassword);
+                App.Click(form, "btnCancel");
+
+                SetPassword(note, "pw", "pw");
+                App.Click(note, "foldMemoMenuItem");
+                App.Raise(note, "pnlTitle_DoubleClick", EventArgs.Empty);
+                EnterPassword("nope");
+                Assert.Equal("암호가 일치하지 않습니다.", Dialogs.Messages.Last());
+                Assert.NotNull(App.Open<PasswordInputForm>());
+                Assert.True(note.IsFold);
+                Assert.DoesNotContain("secret", note.Memo);
+            });
+        }
+
+        [Fact]
+        public void RemovingThePasswordClearsItFromTheNoteAndItsSif()
+        {
+            App.Run(() =>
+            {
+                MemoForm note = StartWithOneNote("secret");
+                SetPassword(note, "pw", "pw");
+                App.Click(note, "passwordMemoMenuItem");
+                EnterPassword("pw");
+                Assert.False(note.IsPassword || note.BtnLockVisible);
+                Assert.Equal(new[] { "False", "" }, FileManager.ReadMemoInfo(note.FileInfoName).Skip(8));
+                App.Click(note, "foldMemoMenuItem");
+                Assert.Equal("secret", App.Text(note.FileName));
+            });
+        }
+
+        [Fact]
+        public void CloseButtonAsksThenDeletesTheNote()
+        {
+            App.Run(() =>
+            {
+                MemoForm note = StartWithOneNote("");
+                App.Click(App.Tray, "managerTrayMenuItem");
+                Dialogs.Answer(DialogResult.No);
+                App.Click(note, "btnClose");
+                Assert.True(File.Exists(note.FileName));
+
+                Dialogs.Answer(DialogResult.Yes);
+                App.Click(note, "btnClose");
+                Assert.False(File.Exists(note.FileName) || File.Exists(note.FileInfoName));
+                Assert.Empty(App.Notes);
+                Assert.Empty(App.Get<ListView>(TrayForm.managerForm, "listView1").Items);
+            });
+        }
+
+        [Fact]
+        public void MovedOrResizedNoteDocksToItsNeighbourAndWritesItsSif()
+        {
+            App.Run(() =>
+            {
+                App.Start();
+                App.Notes.Single().Close();
+                App.Click(App.Tray, "newTrayMenuItem");
+                App.Click(App.Tray, "newTrayMenuItem");
+                MemoForm first = App.Notes.Single(x => x.Title == "메모1");
+                MemoForm note = App.Notes.Single(x => x.Title == "메모2");
+                App.Raise(note, "pnlTitle_MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+                note.Location = new Point(first.Left - note.Width - 6, first.Top + 30);
+                Assert.Equal(new Point(first.Left - note.Width, first.Top), note.Location);
+                Assert.Equal(new PointConverter().ConvertToString(note.Location), FileManager.ReadMemoInfo(note.FileInfoName)[6]);
+
+                note.Size = new Size(note.Width, note.Height - 6);
+                Assert.Equal(first.Bounds.Size, note.Size);
+                Assert.Equal(new SizeConverter().ConvertToString(note.Size), FileManager.ReadMemoInfo(note.FileInfoName)[3]);
+            });
+        }
+    }
+}
