@@ -112,6 +112,23 @@ namespace SimpleMemo.Tests
             }
         }
 
+        /// <summary>Fills the open PasswordSettingForm and presses its OK button.</summary>
+        public static void SetPassword(string password, string check)
+        {
+            PasswordSettingForm form = Open<PasswordSettingForm>();
+            Get<TextBox>(form, "txbPassword").Text = password;
+            Get<TextBox>(form, "txbPasswordCheck").Text = check;
+            Click(form, "btnOK");
+        }
+
+        /// <summary>Fills the open PasswordInputForm and presses its OK button.</summary>
+        public static void EnterPassword(string password)
+        {
+            PasswordInputForm form = Open<PasswordInputForm>();
+            Get<TextBox>(form, "txbPassword").Text = password;
+            Click(form, "btnOK");
+        }
+
         public static T Open<T>() where T : Form => Application.OpenForms.OfType<T>().SingleOrDefault();
     }
 

@@ -52,20 +52,10 @@ namespace SimpleMemo.Tests
 
         static void Check(MemoManagerForm manager, string title) => Item(manager, title).Checked = true;
 
-        static void EnterPassword(string password)
-        {
-            PasswordInputForm form = App.Open<PasswordInputForm>();
-            App.Get<TextBox>(form, "txbPassword").Text = password;
-            App.Click(form, "btnOK");
-        }
-
         static void Lock(MemoForm note, string password)
         {
             App.Click(note, "passwordMemoMenuItem");
-            PasswordSettingForm form = App.Open<PasswordSettingForm>();
-            App.Get<TextBox>(form, "txbPassword").Text = password;
-            App.Get<TextBox>(form, "txbPasswordCheck").Text = password;
-            App.Click(form, "btnOK");
+            App.SetPassword(password, password);
         }
 
         [Fact]
@@ -196,7 +186,7 @@ namespace SimpleMemo.Tests
                 Assert.True(manager.BtnLockVisible);
 
                 App.Click(manager, "btnEdit");
-                EnterPassword("pw");
+                App.EnterPassword("pw");
                 Assert.Equal("secret", manager.RichTextBox1.Text.TrimEnd());
                 Assert.False(manager.RichTextBox1.ReadOnly);
                 manager.RichTextBox1.Text = "changed";
@@ -313,10 +303,7 @@ namespace SimpleMemo.Tests
 
                 Select(manager, "메모1");
                 App.Click(manager, "passwordListMenuItem");
-                PasswordSettingForm form = App.Open<PasswordSettingForm>();
-                App.Get<TextBox>(form, "txbPassword").Text = "pw";
-                App.Get<TextBox>(form, "txbPasswordCheck").Text = "pw";
-                App.Click(form, "btnOK");
+                App.SetPassword("pw", "pw");
                 string[] info = FileManager.ReadMemoInfo(file.Replace(".smd", ".sif"));
                 Assert.Equal(new[] { "True", "True" }, new[] { info[0], info[8] });
                 Assert.Contains("secret", Encrypt.DecryptString(App.Text(file), "pw"));
@@ -324,7 +311,7 @@ namespace SimpleMemo.Tests
                 Assert.Equal(LockMessage, manager.RichTextBox1.Text);
 
                 App.Click(manager, "btnLock");
-                EnterPassword("pw");
+                App.EnterPassword("pw");
                 Assert.Equal("secret", App.Text(file).TrimEnd());
                 Assert.Equal(new[] { "False", "" }, FileManager.ReadMemoInfo(file.Replace(".smd", ".sif")).Skip(8));
                 Assert.False(manager.IsSelectMemoPassword || manager.BtnLockVisible);

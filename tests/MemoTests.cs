@@ -143,17 +143,7 @@ namespace SimpleMemo.Tests
         static void SetPassword(MemoForm note, string password, string check)
         {
             App.Click(note, "passwordMemoMenuItem");
-            PasswordSettingForm form = App.Open<PasswordSettingForm>();
-            App.Get<TextBox>(form, "txbPassword").Text = password;
-            App.Get<TextBox>(form, "txbPasswordCheck").Text = check;
-            App.Click(form, "btnOK");
-        }
-
-        static void EnterPassword(string password)
-        {
-            PasswordInputForm form = App.Open<PasswordInputForm>();
-            App.Get<TextBox>(form, "txbPassword").Text = password;
-            App.Click(form, "btnOK");
+            App.SetPassword(password, check);
         }
 
         [Fact]
@@ -174,7 +164,7 @@ namespace SimpleMemo.Tests
                 Assert.Contains("secret", Encrypt.DecryptString(locked, "pw"));
 
                 App.Raise(note, "pnlTitle_DoubleClick", EventArgs.Empty);
-                EnterPassword("pw");
+                App.EnterPassword("pw");
                 Assert.Null(App.Open<PasswordInputForm>());
                 Assert.False(note.IsFold);
                 Assert.True(note.IsPassword);
@@ -191,18 +181,15 @@ namespace SimpleMemo.Tests
             {
                 MemoForm note = StartWithOneNote("secret");
                 SetPassword(note, "", "");
-                PasswordSettingForm form = App.Open<PasswordSettingForm>();
-                App.Get<TextBox>(form, "txbPassword").Text = "pw";
-                App.Get<TextBox>(form, "txbPasswordCheck").Text = "wp";
-                App.Click(form, "btnOK");
+                App.SetPassword("pw", "wp");
                 Assert.Equal(2, Dialogs.Messages.Count);
-                Assert.False(form.IsDisposed || note.IsPassword);
-                App.Click(form, "btnCancel");
+                Assert.False(note.IsPassword);
+                App.Click(App.Open<PasswordSettingForm>(), "btnCancel");
 
                 SetPassword(note, "pw", "pw");
                 App.Click(note, "foldMemoMenuItem");
                 App.Raise(note, "pnlTitle_DoubleClick", EventArgs.Empty);
-                EnterPassword("nope");
+                App.EnterPassword("nope");
                 Assert.Equal("암호가 일치하지 않습니다.", Dialogs.Messages.Last());
                 Assert.NotNull(App.Open<PasswordInputForm>());
                 Assert.True(note.IsFold);
@@ -218,7 +205,7 @@ namespace SimpleMemo.Tests
                 MemoForm note = StartWithOneNote("secret");
                 SetPassword(note, "pw", "pw");
                 App.Click(note, "passwordMemoMenuItem");
-                EnterPassword("pw");
+                App.EnterPassword("pw");
                 Assert.False(note.IsPassword || note.BtnLockVisible);
                 Assert.Equal(new[] { "False", "" }, FileManager.ReadMemoInfo(note.FileInfoName).Skip(8));
                 App.Click(note, "foldMemoMenuItem");
