@@ -59,7 +59,7 @@ namespace SimpleMemo.Tests
         /// Closes every window (the tray form first, so it saves the notes as on exit). With
         /// fresh, deletes the notes, the folders and the ini; then starts the tray form again.
         /// </summary>
-        public static TrayForm Start(bool fresh = true)
+        public static void Start(bool fresh = true)
         {
             if (Tray != null) Tray.BackupTimer.Stop();
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Close();
@@ -73,7 +73,6 @@ namespace SimpleMemo.Tests
             Tray = new TrayForm();
             Tray.Show();
             Pump();
-            return Tray;
         }
 
         public static MemoForm[] Notes => TrayForm.FormList.ToArray();

@@ -25,8 +25,8 @@ namespace SimpleMemo.Tests
         {
             App.Run(() =>
             {
-                RichTextBox box = StartWithOneNote("abc").TxbMemo;
-                MemoForm note = App.Notes.Single();
+                MemoForm note = StartWithOneNote("abc");
+                RichTextBox box = note.TxbMemo;
                 App.Click(note, "allSelectTextBoxMenuItem");
                 App.Click(note, "cutTextBoxMenuItem");
                 Assert.Equal("", box.Text);
