@@ -354,26 +354,26 @@ namespace SimpleMemo
                 if ((Math.Abs(this.Right - mf.Left) <= snapX) && (this.Bottom >= mf.Top) && !(this.Top > mf.Bottom))//snapX: 10 // x
                 {
                     newX = mf.Left - this.Width;
-                    if (!(BB <= snapX)) newY = mf.Bottom - this.Height;
-                    if (!(TT <= snapX)) newY = mf.Top;
+                    if (BB <= snapX) newY = mf.Bottom - this.Height;
+                    if (TT <= snapX) newY = mf.Top;
                 }
                 else if ((Math.Abs(this.Left - mf.Right) <= snapX) && (this.Bottom > mf.Top) && (this.Top < mf.Bottom))
                 {
                     newX = mf.Left + mf.Width;
-                    if (!(BB <= snapX)) newY = mf.Bottom - this.Height;
-                    if (!(TT <= snapX)) newY = mf.Top;
+                    if (BB <= snapX) newY = mf.Bottom - this.Height;
+                    if (TT <= snapX) newY = mf.Top;
                 }
                 else if ((Math.Abs(this.Bottom - mf.Top) <= snapX) && (this.Right > mf.Left) && (this.Left < mf.Right))// y
                 {
                     newY = mf.Top - this.Height;
-                    if (!(RR <= snapX)) newX = mf.Right - this.Width;
-                    if (!(LL <= snapX)) newX = mf.Left;
+                    if (RR <= snapX) newX = mf.Right - this.Width;
+                    if (LL <= snapX) newX = mf.Left;
                 }
                 else if ((Math.Abs(this.Top - mf.Bottom) <= snapX) && (this.Right > mf.Left) && (this.Left < mf.Right))
                 {
                     newY = mf.Top + mf.Height;
-                    if (!(RR <= snapX)) newX = mf.Right - this.Width;
-                    if (!(LL <= snapX)) newX = mf.Left;
+                    if (RR <= snapX) newX = mf.Right - this.Width;
+                    if (LL <= snapX) newX = mf.Left;
                 }
             }
 

@@ -232,25 +232,33 @@ namespace SimpleMemo.Tests
             });
         }
 
+        static void Drop(MemoForm note, Point location)
+        {
+            App.Raise(note, "pnlTitle_MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
+            note.Location = location;
+            Assert.Equal(new PointConverter().ConvertToString(note.Location), FileManager.ReadMemoInfo(note.FileInfoName)[6]);
+        }
+
         [Fact]
         public void MovedOrResizedNoteDocksToItsNeighbourAndWritesItsSif()
         {
             App.Run(() =>
             {
-                App.Start();
-                App.Notes.Single().Close();
-                App.Click(App.Tray, "newTrayMenuItem");
-                App.Click(App.Tray, "newTrayMenuItem");
-                MemoForm first = App.Notes.Single(x => x.Title == "메모1");
-                MemoForm note = App.Notes.Single(x => x.Title == "메모2");
-                App.Raise(note, "pnlTitle_MouseDown", new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0));
-                note.Location = new Point(first.Left - note.Width - 6, first.Top + 30);
-                Assert.Equal(new Point(first.Left - note.Width, first.Top), note.Location);
-                Assert.Equal(new PointConverter().ConvertToString(note.Location), FileManager.ReadMemoInfo(note.FileInfoName)[6]);
+                MemoForm guide = StartWithOneNote("");
+                App.Click(guide, "newMainMenuItem");
+                MemoForm note = App.Notes.Single(x => x != guide);
+                Size size = note.Size;
+                Assert.NotEqual(guide.Height, size.Height);
+                Drop(note, new Point(guide.Left - note.Width - 4, guide.Top + 5));
+                Assert.Equal(new Point(guide.Left - note.Width, guide.Top), note.Location);
 
-                note.Size = new Size(note.Width, note.Height - 6);
-                Assert.Equal(first.Bounds.Size, note.Size);
+                note.Size = new Size(note.Width, guide.Height - 6);
+                Assert.Equal(guide.Size, note.Size);
                 Assert.Equal(new SizeConverter().ConvertToString(note.Size), FileManager.ReadMemoInfo(note.FileInfoName)[3]);
+
+                note.Size = new Size(250, size.Height);
+                Drop(note, new Point(guide.Left + 4, guide.Bottom + 5));
+                Assert.Equal(new Point(guide.Left, guide.Bottom), note.Location);
             });
         }
     }
