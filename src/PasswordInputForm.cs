@@ -93,6 +93,12 @@ namespace SimpleMemo
             this.Close();
         }
 
+        private void PasswordInputForm_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            //어떻게 닫히든 메모는 기본 상태(접으면 암호화)로 돌아간다
+            if (this.memo != null) this.memo.IsOpenPasswordState = true;
+        }
+
         private void InitializeComponent()
         {
             this.lblPassword = new Label();
@@ -138,6 +144,7 @@ namespace SimpleMemo
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "암호 입력";
             this.TopMost = true;
+            this.FormClosed += new FormClosedEventHandler(this.PasswordInputForm_FormClosed);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -48,11 +48,25 @@ namespace SimpleMemo
                 this.memo.IsPassword = true;
                 this.memo.BtnLockVisible = true;
                 FileManager.WriteMemoPassword(this.memo.FileInfoName, this.memo.IsPassword.ToString(), this.memo.Password);
+                //접힌 메모는 바로 잠긴(암호화된) 상태로 저장한다
+                if (this.memo.IsFold)
+                {
+                    this.memo.TxbMemo.Text = Encrypt.EncryptString(this.memo.TxbMemo.Rtf, this.txbPassword.Text);
+                    this.memo.TxbMemo.SaveFile(this.memo.FileName);
+                }
             }
             else
             {
                 string infoFilePath = this.dataFilePath.Replace(".smd", ".sif");
                 FileManager.WriteMemoPassword(infoFilePath, true.ToString(), password);
+                //접힌 메모는 MemoFold가 건너뛰므로 여기서 암호화해서 저장한다
+                if (Convert.ToBoolean(FileManager.ReadMemoInfo(infoFilePath)[0]))
+                {
+                    RichTextBox richTextBox = new RichTextBox();
+                    richTextBox.LoadFile(this.dataFilePath);
+                    richTextBox.Text = Encrypt.EncryptString(richTextBox.Rtf, this.txbPassword.Text);
+                    richTextBox.SaveFile(this.dataFilePath);
+                }
                 //사용자 폴더의 메모는 잠긴(암호화된) 상태로 둔다
                 this.manager.MemoFold(infoFilePath, this.dataFilePath);
                 this.manager.IsSelectMemoPassword = true;

@@ -315,6 +315,14 @@ namespace SimpleMemo.Tests
                 Assert.Equal("secret", App.Text(file).TrimEnd());
                 Assert.Equal(new[] { "False", "" }, FileManager.ReadMemoInfo(file.Replace(".smd", ".sif")).Skip(8));
                 Assert.False(manager.IsSelectMemoPassword || manager.BtnLockVisible);
+
+                App.Click(manager, "passwordListMenuItem");
+                App.SetPassword("k2", "k2");
+                Assert.DoesNotContain("secret", App.Text(file));
+                Assert.Contains("secret", Encrypt.DecryptString(App.Text(file), "k2"));
+                App.Click(manager, "btnEdit");
+                App.EnterPassword("k2");
+                Assert.Equal("secret", manager.RichTextBox1.Text.TrimEnd());
             });
         }
     }

@@ -198,7 +198,28 @@ namespace SimpleMemo.Tests
         }
 
         [Fact]
-        public void RemovingThePasswordClearsItFromTheNoteAndItsSif()
+        public void PasswordSetOnAFoldedNoteLocksItsFileAtOnce()
+        {
+            App.Run(() =>
+            {
+                MemoForm note = StartWithOneNote("secret");
+                App.Click(note, "SaveMemoMenuItem");
+                App.Raise(note, "pnlTitle_DoubleClick", EventArgs.Empty);
+                App.Click(note, "passwordTitleMenuItem");
+                App.SetPassword("pw", "pw");
+                Assert.DoesNotContain("secret", App.Text(note.FileName));
+                Assert.Contains("secret", Encrypt.DecryptString(App.Text(note.FileName), "pw"));
+
+                App.Raise(note, "pnlTitle_DoubleClick", EventArgs.Empty);
+                App.EnterPassword("pw");
+                Assert.False(note.IsFold);
+                Assert.Equal("secret", note.Memo.TrimEnd());
+                Assert.Empty(Dialogs.Messages);
+            });
+        }
+
+        [Fact]
+        public void RemovedOrKeptPasswordStillLocksTheNextFold()
         {
             App.Run(() =>
             {
@@ -208,8 +229,21 @@ namespace SimpleMemo.Tests
                 App.EnterPassword("pw");
                 Assert.False(note.IsPassword || note.BtnLockVisible);
                 Assert.Equal(new[] { "False", "" }, FileManager.ReadMemoInfo(note.FileInfoName).Skip(8));
+                Assert.Equal("secret", App.Text(note.FileName).TrimEnd());
+
+                SetPassword(note, "k2", "k2");
                 App.Click(note, "foldMemoMenuItem");
-                Assert.Equal("secret", App.Text(note.FileName));
+                Assert.DoesNotContain("secret", App.Text(note.FileName));
+                Assert.Contains("secret", Encrypt.DecryptString(App.Text(note.FileName), "k2"));
+                App.Raise(note, "pnlTitle_DoubleClick", EventArgs.Empty);
+                App.EnterPassword("k2");
+
+                App.Click(note, "passwordMemoMenuItem");
+                App.Click(App.Open<PasswordInputForm>(), "btnCancel");
+                Assert.True(note.IsPassword);
+                App.Click(note, "foldMemoMenuItem");
+                Assert.DoesNotContain("secret", App.Text(note.FileName));
+                Assert.Contains("secret", Encrypt.DecryptString(App.Text(note.FileName), "k2"));
             });
         }
 
