@@ -783,26 +783,30 @@ namespace SimpleMemo
         private void Time1TextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
             int time1 = this.txbMemo.SelectionStart;
-            this.txbMemo.Text = this.txbMemo.Text.Insert(time1, this.Time1TextBoxMenuItem.Text);
+            this.txbMemo.Select(time1, 0);
+            this.txbMemo.SelectedText = this.Time1TextBoxMenuItem.Text;
             this.txbMemo.SelectionStart = time1;
         }
         private void Time2TextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
             // 시스템 시간 받아옴 ( Time1TextBoxMenuItem을  따르게 함)
             int time2 = this.txbMemo.SelectionStart;
-            this.txbMemo.Text = this.txbMemo.Text.Insert(time2, this.Time2TextBoxMenuItem.Text);
+            this.txbMemo.Select(time2, 0);
+            this.txbMemo.SelectedText = this.Time2TextBoxMenuItem.Text;
             this.txbMemo.SelectionStart = time2;
         }
         private void Time3TextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
             int time2 = this.txbMemo.SelectionStart;
-            this.txbMemo.Text = this.txbMemo.Text.Insert(time2, this.Time3TextBoxMenuItem.Text);
+            this.txbMemo.Select(time2, 0);
+            this.txbMemo.SelectedText = this.Time3TextBoxMenuItem.Text;
             this.txbMemo.SelectionStart = time2;
         }
         private void Time4TextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
             int time2 = this.txbMemo.SelectionStart;
-            this.txbMemo.Text = this.txbMemo.Text.Insert(time2, this.Time4TextBoxMenuItem.Text);
+            this.txbMemo.Select(time2, 0);
+            this.txbMemo.SelectedText = this.Time4TextBoxMenuItem.Text;
             this.txbMemo.SelectionStart = time2;
         }
         private void boldTextBoxMenuItem_Click(object sender, System.EventArgs e)

@@ -1000,26 +1000,30 @@ namespace SimpleMemo
         private void Time1TextBoxMenuItem_Click(object sender, EventArgs e)
         {
             int rSS = richTextBox1.SelectionStart;
-            richTextBox1.Text = richTextBox1.Text.Insert(rSS, Time1TextBoxMenuItem.Text);
+            richTextBox1.Select(rSS, 0);
+            richTextBox1.SelectedText = Time1TextBoxMenuItem.Text;
             // The cursor goes back to where the insertion started.
             richTextBox1.SelectionStart = rSS; //커서위치 지정- 삽입하던 커서위치 유지
         }
         private void Time2TextBoxMenuItem_Click(object sender, EventArgs e)
         {
             int rSS = richTextBox1.SelectionStart;
-            richTextBox1.Text = richTextBox1.Text.Insert(rSS, Time2TextBoxMenuItem.Text);
+            richTextBox1.Select(rSS, 0);
+            richTextBox1.SelectedText = Time2TextBoxMenuItem.Text;
             richTextBox1.SelectionStart = rSS;
         }
         private void Time3TextBoxMenuItem_Click(object sender, EventArgs e)
         {
             int rSS = richTextBox1.SelectionStart;
-            richTextBox1.Text = richTextBox1.Text.Insert(rSS, Time3TextBoxMenuItem.Text);
+            richTextBox1.Select(rSS, 0);
+            richTextBox1.SelectedText = Time3TextBoxMenuItem.Text;
             richTextBox1.SelectionStart = rSS;
         }
         private void Time4TextBoxMenuItem_Click(object sender, EventArgs e)
         {
             int rSS = richTextBox1.SelectionStart;
-            richTextBox1.Text = richTextBox1.Text.Insert(rSS, Time4TextBoxMenuItem.Text);
+            richTextBox1.Select(rSS, 0);
+            richTextBox1.SelectedText = Time4TextBoxMenuItem.Text;
             richTextBox1.SelectionStart = rSS;
         }
         private void boldTextBoxMenuItem_Click(object sender, EventArgs e)

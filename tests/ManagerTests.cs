@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Linq;
@@ -158,11 +159,20 @@ namespace SimpleMemo.Tests
                 Select(manager, "메모1");
                 App.Click(manager, "btnEdit");
                 Assert.False(manager.RichTextBox1.ReadOnly);
-                manager.RichTextBox1.Text = "new";
+                RichTextBox box = manager.RichTextBox1;
+                box.Text = "new";
+                box.SelectAll();
+                box.SelectionColor = Color.Red;
+                box.Select(0, 0);
+                App.Raise(manager, "cmsTextBoxMenu_Opening", new CancelEventArgs());
+                App.Click(manager, "Time1TextBoxMenuItem");
+                box.Select(box.Text.IndexOf("new"), 3);
+                Assert.Equal(Color.Red.ToArgb(), box.SelectionColor.ToArgb());
+                string text = DateTime.Now.ToString("yyyy-MM-dd") + "new";
                 App.Raise(manager, "richTextBox1_KeyDown", new KeyEventArgs(Keys.Control | Keys.S));
-                Assert.True(manager.RichTextBox1.ReadOnly);
-                Assert.Equal("new", App.Text(Note("메모1").FileName).TrimEnd());
-                Assert.Equal("new", Note("메모1").Memo.TrimEnd());
+                Assert.True(box.ReadOnly);
+                Assert.Equal(text, App.Text(Note("메모1").FileName).TrimEnd());
+                Assert.Equal(text, Note("메모1").Memo.TrimEnd());
 
                 foreach (string file in Directory.GetFiles(App.Data)) File.Copy(file, App.Dir + "backup/" + Path.GetFileName(file));
                 Folder(manager, "자동백업");

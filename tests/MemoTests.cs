@@ -52,6 +52,8 @@ namespace SimpleMemo.Tests
                 App.Raise(note, "cmsTextBoxMenu_Opening", new CancelEventArgs());
                 App.Click(note, "Time1TextBoxMenuItem");
                 Assert.Equal(DateTime.Now.ToString("yyyy-MM-dd") + "abc", box.Text.TrimEnd());
+                box.Select(box.Text.IndexOf("abc"), 3);
+                Assert.Equal(Color.Red.ToArgb(), box.SelectionColor.ToArgb());
             });
         }
 
