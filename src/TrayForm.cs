@@ -691,7 +691,8 @@ namespace SimpleMemo
 		}
 
 		/// <summary>
-		/// Deletes the open notes' files and every subfolder of the program folder before copying.
+		/// Deletes the open notes' files and every subfolder of the program folder, but one that
+		/// holds the chosen folder, before copying.
 		/// It accepts .smd and .sif files either directly in the chosen folder or inside its
 		/// subfolders.
 		/// </summary>
@@ -719,7 +720,9 @@ namespace SimpleMemo
 					DirectoryInfo[] infos = directoryInfo.GetDirectories();
 					foreach (DirectoryInfo f in infos)
 					{
-						f.Delete(true);
+						// The chosen folder may lie here (the backup folder): it is read below.
+						if (!(browserDlg.SelectedPath + Path.DirectorySeparatorChar).StartsWith(f.FullName + Path.DirectorySeparatorChar))
+							f.Delete(true);
 					}
 
 					DirectoryInfo path1 = new DirectoryInfo(browserDlg.SelectedPath);
@@ -760,6 +763,8 @@ namespace SimpleMemo
 
 					MessageBox.Show("복원이 완료되었습니다.");
 					MemoLoad();
+					// The restored notes replace the start-up files, which show-all must not load.
+					isStartShow = true;
 				}
 			}
 		}

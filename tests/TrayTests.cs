@@ -118,6 +118,16 @@ namespace SimpleMemo.Tests
                 Assert.Empty(App.Notes);
                 App.Click(App.Tray, "displayTrayMenuItem");
                 Assert.True(Assert.Single(App.Notes).Visible);
+
+                // Restored while not shown at start: show-all then shows the restored notes only.
+                string target = Backup("hidden");
+                App.Start(fresh: false);
+                Dialogs.Answer(DialogResult.OK, x => ((FolderBrowserDialog)x).SelectedPath = Directory.GetDirectories(target).Single());
+                Dialogs.Answer(DialogResult.Yes);
+                Dialogs.Answer(DialogResult.OK);
+                App.Click(App.Tray, "restoreTrayMenuItem");
+                App.Click(App.Tray, "displayTrayMenuItem");
+                Assert.True(Assert.Single(App.Notes).Visible);
             });
         }
 
@@ -208,6 +218,15 @@ namespace SimpleMemo.Tests
                 App.Click(App.Tray, "restoreTrayMenuItem");
                 Assert.Equal("복원이 완료되었습니다.", Dialogs.Messages.Last());
                 Assert.False(File.Exists(extra.FileName));
+                Assert.Equal("Simple Memo 가이드", Assert.Single(App.Notes).Title);
+                Assert.Equal(2, Directory.GetFiles(App.Data).Length);
+
+                // The auto-backup folder lies in the program's folder, among those a restore clears.
+                App.Raise(App.Tray, "backupTimer_Elaapsed", null);
+                Dialogs.Answer(DialogResult.OK, x => ((FolderBrowserDialog)x).SelectedPath = App.Dir + "backup");
+                Dialogs.Answer(DialogResult.Yes);
+                Dialogs.Answer(DialogResult.OK);
+                App.Click(App.Tray, "restoreTrayMenuItem");
                 Assert.Equal("Simple Memo 가이드", Assert.Single(App.Notes).Title);
                 Assert.Equal(2, Directory.GetFiles(App.Data).Length);
             });
