@@ -110,8 +110,8 @@ namespace SimpleMemo
             this.nudAutoSave.Value = 5M;
             this.ckbAutoBackup.Checked = true;
             this.nudAutoBackup.Value = 1M;
-            this.cbxFont.SelectedItem = "굴림";
-            this.cbxFontSize.SelectedItem = "10";
+            this.cbxFont.Text = "굴림";
+            this.cbxFontSize.Text = "10";
             // The color and its border color always change together, as in the swatch click
             // handlers.
             this.mColor = this.color1.BackColor;
@@ -193,7 +193,7 @@ namespace SimpleMemo
             FileManager.WriteConifgGeneral(configPath, this.ckbStartup.Checked, this.ckbStartShow.Checked, this.ckbAutoSave.Checked, this.nudAutoSave.Value, this.ckbAutoBackup.Checked, this.nudAutoBackup.Value);
             // Each confirm restarts the auto-backup day count from now.
             FileManager.WriteConfigAutoBackupStartDate(configPath, DateTime.Now);
-            FileManager.WriteConfigMemo(configPath, this.cbxFont.SelectedItem.ToString(), this.cbxFontSize.SelectedItem.ToString(), this.mColor, this.mBorderColor, opacity);
+            FileManager.WriteConfigMemo(configPath, this.cbxFont.Text, this.cbxFontSize.Text, this.mColor, this.mBorderColor, opacity);
             // Reread after writing so the cached arrays used by ConfigForm_Load match the file.
             FileManager.configGeneralValues = FileManager.ReadConfigGeneral(configPath);
             FileManager.configMemoValues = FileManager.ReadConfigMemo(configPath);
@@ -218,9 +218,19 @@ namespace SimpleMemo
                     key.SetValue("Simple Memo", Application.ExecutablePath.ToString());
                     key.Close();
                 }
+                else
+                {
+                    key.Close();
+                }
+            }
+            else if (key.GetValue("Simple Memo") == null)
+            {
+                // Nothing to remove, so no write access is asked for.
+                key.Close();
             }
             else
             {
+                key.Close();
                 key = Registry.LocalMachine.OpenSubKey(runKeyPath, true);
                 // Passing false means no exception is thrown when the entry is absent.
                 key.DeleteValue("Simple Memo", false);
@@ -325,8 +335,11 @@ namespace SimpleMemo
                 this.nudAutoSave.Value = Convert.ToDecimal(FileManager.configGeneralValues[3]);
                 this.ckbAutoBackup.Checked = Convert.ToBoolean(FileManager.configGeneralValues[4]);
                 this.nudAutoBackup.Value = Convert.ToDecimal(FileManager.configGeneralValues[5]);
-                this.cbxFont.SelectedItem = FileManager.configMemoValues[0];
-                this.cbxFontSize.SelectedItem = FileManager.configMemoValues[1];
+                this.cbxFont.Text = FileManager.configMemoValues[0];
+                // A size typed earlier is in no list item: none stays selected, so any item picked
+                // later is taken.
+                this.cbxFontSize.SelectedIndex = -1;
+                this.cbxFontSize.Text = FileManager.configMemoValues[1];
                 // Colors are stored as ARGB integers, so they round-trip through FromArgb.
                 this.mColor = Color.FromArgb(Convert.ToInt32(FileManager.configMemoValues[2]));
                 this.mBorderColor = Color.FromArgb(Convert.ToInt32(FileManager.configMemoValues[3]));

@@ -246,6 +246,7 @@ namespace SimpleMemo.Tests
                 App.Get<TrackBar>(config, "trbOpacity").Value = 50;
                 App.Click(config, "btnMemo");
                 App.Click(config, "color3");
+                App.Get<ComboBox>(config, "cbxFontSize").Text = "13";
                 App.Click(config, "btnOK");
 
                 Assert.Null(App.Open<ConfigForm>());
@@ -253,10 +254,11 @@ namespace SimpleMemo.Tests
                 Assert.Equal(7 * 60000, App.Tray.SaveTimer.Interval);
                 Assert.Equal(0.5, App.Notes.Single().Opacity);
                 Assert.Equal(new[] { "True", "True", "True", "7", "True", "3" }, FileManager.ReadConfigGeneral(ConfigForm.configPath).Take(6));
-                Assert.Equal(Color.FromArgb(187, 223, 177).ToArgb().ToString(), FileManager.ReadConfigMemo(ConfigForm.configPath)[2]);
+                Assert.Equal(new[] { "굴림", "13", Color.FromArgb(187, 223, 177).ToArgb().ToString() }, FileManager.ReadConfigMemo(ConfigForm.configPath).Take(3));
 
                 App.Click(App.Tray, "newTrayMenuItem");
                 Assert.Equal(Color.FromArgb(187, 223, 177).ToArgb(), App.Notes.Single(x => x.Title == "메모1").TitleBarColor.ToArgb());
+                Assert.Equal(13, App.Notes.Single(x => x.Title == "메모1").MemoFont.Size);
             });
         }
 
