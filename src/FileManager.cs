@@ -94,7 +94,8 @@ namespace SimpleMemo
         /// <returns>폼의 정보</returns>
         public static string[] ReadMemoInfo(string filePath)
         {
-            StringBuilder sb = new StringBuilder(100);
+            // Titles and stored passwords run past 100 characters; a TextBox holds 32767.
+            StringBuilder sb = new StringBuilder(32767);
             string[] info = new string[10];
 
             GetPrivateProfileString("Form", "isFold", string.Empty, sb, 100, filePath);
@@ -118,13 +119,13 @@ namespace SimpleMemo
             GetPrivateProfileString("Form", "Location", string.Empty, sb, 100, filePath);
             info[6] = sb.ToString();
 
-            GetPrivateProfileString("Form", "Title", string.Empty, sb, 100, filePath);
+            GetPrivateProfileString("Form", "Title", string.Empty, sb, 32767, filePath);
             info[7] = sb.ToString();
 
             GetPrivateProfileString("Secret", "isPassword", string.Empty, sb, 100, filePath);
             info[8] = sb.ToString();
 
-            GetPrivateProfileString("Secret", "Password", string.Empty, sb, 100, filePath);
+            GetPrivateProfileString("Secret", "Password", string.Empty, sb, 32767, filePath);
             info[9] = sb.ToString();
             return info;
         }

@@ -278,7 +278,8 @@ namespace SimpleMemo
             if (m.Msg == WM_NCHITTEST || m.Msg == WM_MOUSEMOVE)
             {
                 Point pos = new Point(m.LParam.ToInt32());
-                pos = this.PointToClient(pos);
+                // WM_NCHITTEST gives screen coordinates; WM_MOUSEMOVE's are already the client's.
+                if (m.Msg == WM_NCHITTEST) pos = this.PointToClient(pos);
                 Dictionary<uint, Rectangle> rectangles = new Dictionary<uint, Rectangle>();
 
                 // HTLEFT 
@@ -327,7 +328,7 @@ namespace SimpleMemo
                     }
                     if (Math.Abs(wp.y + wp.cy - sc.Top - sc.Height) <= SnapX)
                     {
-                        wp.y = sc.Bottom - this.Bounds.Height;
+                        wp.y = sc.Bottom - wp.cy;
                     }
                     Marshal.StructureToPtr(wp, m.LParam, false);
                     m.Result = IntPtr.Zero;
@@ -422,6 +423,7 @@ namespace SimpleMemo
                 }
                 if ((Math.Abs(this.Top - mf.Bottom) <= snapX) && (this.Right > mf.Left) && (this.Left < mf.Right))
                 {
+                    newY = mf.Bottom;
                     if ((this.Top == mf.Bottom) && (RR <= snapX))
                         newXRight = mf.Right;
                     if ((this.Top == mf.Bottom) && (LL <= snapX))
@@ -435,7 +437,7 @@ namespace SimpleMemo
         }
         private void pnlTitle_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Clicks == 1)
+            if (e.Clicks == 1 && e.Button == System.Windows.Forms.MouseButtons.Left)
             {
                 isResize = false;
 
@@ -838,7 +840,7 @@ namespace SimpleMemo
             FontFamily ftFamilyBig = this.txbMemo.SelectionFont.FontFamily;
             float ftSizeBig = this.txbMemo.SelectionFont.Size;
             FontStyle ftBold = this.txbMemo.SelectionFont.Style;
-            this.txbMemo.SelectionFont = new Font(ftFamilyBig, ftSizeBig - 1, ftBold);
+            this.txbMemo.SelectionFont = new Font(ftFamilyBig, Math.Max(ftSizeBig - 1, 1), ftBold);
         }
         private void txbMemo_KeyDown(object sender, KeyEventArgs e)
         {
@@ -865,7 +867,7 @@ namespace SimpleMemo
                 FontFamily ftFamilyBig = this.txbMemo.SelectionFont.FontFamily;
                 float ftSizeBig = this.txbMemo.SelectionFont.Size;
                 FontStyle ftBold = this.txbMemo.SelectionFont.Style;
-                this.txbMemo.SelectionFont = new Font(ftFamilyBig, ftSizeBig - 1, ftBold);
+                this.txbMemo.SelectionFont = new Font(ftFamilyBig, Math.Max(ftSizeBig - 1, 1), ftBold);
             }
             if (e.KeyCode == Keys.K && e.Modifiers == Keys.Control)
             {

@@ -1060,7 +1060,7 @@ namespace SimpleMemo
             FontFamily rSS = richTextBox1.SelectionFont.FontFamily;
             float rSSz = richTextBox1.SelectionFont.Size;
             FontStyle rSSs = richTextBox1.SelectionFont.Style;
-            richTextBox1.SelectionFont = new Font(rSS, rSSz - 1, rSSs);
+            richTextBox1.SelectionFont = new Font(rSS, Math.Max(rSSz - 1, 1), rSSs);
         }
         private void richTextBox1_KeyDown(object sender, KeyEventArgs e)
         {
@@ -1089,7 +1089,7 @@ namespace SimpleMemo
                     FontFamily rSS = richTextBox1.SelectionFont.FontFamily;
                     float rSSz = richTextBox1.SelectionFont.Size;
                     FontStyle rSSs = richTextBox1.SelectionFont.Style;
-                    richTextBox1.SelectionFont = new Font(rSS, rSSz - 1, rSSs);
+                    richTextBox1.SelectionFont = new Font(rSS, Math.Max(rSSz - 1, 1), rSSs);
                 }
                 //글머리 기호
                 if (e.KeyCode == Keys.K && e.Modifiers == Keys.Control)
@@ -1166,6 +1166,7 @@ namespace SimpleMemo
                 // ciphertext instead of readable content.
                 richTextBox.Text = Encrypt.EncryptString(richTextBox.Rtf, decryptMemoPassword);
                 richTextBox.SaveFile(dataFilePath);
+                richTextBox.Dispose();
                 FileManager.WriteMemoLocation(infoFilePath, loadLocation);
                 FileManager.WriteMemoSize(infoFilePath, loadPreSize);
                 // Written last, with the fold flag set to true, which records that the data file

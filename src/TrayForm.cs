@@ -836,9 +836,10 @@ namespace SimpleMemo
 			memoForm.FileInfoName = memoForm.FileName.Replace(".smd", ".sif");
 
 			MemoTitleCount = 1;
-			// Sorting by title lets one pass find the first free number. With 메모1 and 메모2 present
-			// the count reaches 3. With 메모2 alone it stays at 1.
-			FormList = FormList.OrderBy(x => x.Title);
+			// Sorting by title length, then title, lets one pass find the first free number (메모9
+			// before 메모10). With 메모1 and 메모2 present the count reaches 3. With 메모2 alone it
+			// stays at 1.
+			FormList = FormList.OrderBy(x => x.Title.Length).ThenBy(x => x.Title);
 			foreach (MemoForm item in FormList)
 			{
 				if (item.Title == "메모" + MemoTitleCount)
