@@ -122,10 +122,7 @@ namespace SimpleMemo.Tests
                 // Restored while not shown at start: show-all then shows the restored notes only.
                 string target = Backup("hidden");
                 App.Start(fresh: false);
-                Dialogs.Answer(DialogResult.OK, x => ((FolderBrowserDialog)x).SelectedPath = Directory.GetDirectories(target).Single());
-                Dialogs.Answer(DialogResult.Yes);
-                Dialogs.Answer(DialogResult.OK);
-                App.Click(App.Tray, "restoreTrayMenuItem");
+                Restore(Directory.GetDirectories(target).Single());
                 App.Click(App.Tray, "displayTrayMenuItem");
                 Assert.True(Assert.Single(App.Notes).Visible);
             });
@@ -212,10 +209,7 @@ namespace SimpleMemo.Tests
                 App.Click(App.Tray, "newTrayMenuItem");
                 MemoForm extra = App.Notes.Single(x => x.Title == "메모1");
 
-                Dialogs.Answer(DialogResult.OK, x => ((FolderBrowserDialog)x).SelectedPath = Directory.GetDirectories(target).Single());
-                Dialogs.Answer(DialogResult.Yes);
-                Dialogs.Answer(DialogResult.OK);
-                App.Click(App.Tray, "restoreTrayMenuItem");
+                Restore(Directory.GetDirectories(target).Single());
                 Assert.Equal("복원이 완료되었습니다.", Dialogs.Messages.Last());
                 Assert.False(File.Exists(extra.FileName));
                 Assert.Equal("Simple Memo 가이드", Assert.Single(App.Notes).Title);
@@ -223,10 +217,7 @@ namespace SimpleMemo.Tests
 
                 // The auto-backup folder lies in the program's folder, among those a restore clears.
                 App.Raise(App.Tray, "backupTimer_Elaapsed", null);
-                Dialogs.Answer(DialogResult.OK, x => ((FolderBrowserDialog)x).SelectedPath = App.Dir + "backup");
-                Dialogs.Answer(DialogResult.Yes);
-                Dialogs.Answer(DialogResult.OK);
-                App.Click(App.Tray, "restoreTrayMenuItem");
+                Restore(App.Dir + "backup");
                 Assert.Equal("Simple Memo 가이드", Assert.Single(App.Notes).Title);
                 Assert.Equal(2, Directory.GetFiles(App.Data).Length);
             });
@@ -358,6 +349,15 @@ namespace SimpleMemo.Tests
             Exception opener = Record.Exception(() => App.Click(App.Tray, "backupTrayMenuItem"));
             Assert.True(opener == null || opener is Win32Exception, opener?.ToString());
             return folder;
+        }
+
+        /// <summary>Restores the notes from the folder through the tray menu, confirming it.</summary>
+        static void Restore(string folder)
+        {
+            Dialogs.Answer(DialogResult.OK, x => ((FolderBrowserDialog)x).SelectedPath = folder);
+            Dialogs.Answer(DialogResult.Yes);
+            Dialogs.Answer(DialogResult.OK);
+            App.Click(App.Tray, "restoreTrayMenuItem");
         }
     }
 }
