@@ -190,7 +190,7 @@ namespace SimpleMemo
                 form.Opacity = opacity;
                 form.DeactivateOpacity = opacity;
             }
-            FileManager.WriteConifgGeneral(configPath, this.ckbStartup.Checked, this.ckbStartShow.Checked, this.ckbAutoSave.Checked, this.nudAutoSave.Value, this.ckbAutoBackup.Checked, this.nudAutoBackup.Value);
+            FileManager.WriteConfigGeneral(configPath, this.ckbStartup.Checked, this.ckbStartShow.Checked, this.ckbAutoSave.Checked, this.nudAutoSave.Value, this.ckbAutoBackup.Checked, this.nudAutoBackup.Value);
             // Each confirm restarts the auto-backup day count from now.
             FileManager.WriteConfigAutoBackupStartDate(configPath, DateTime.Now);
             FileManager.WriteConfigMemo(configPath, this.cbxFont.Text, this.cbxFontSize.Text, this.mColor, this.mBorderColor, opacity);
@@ -325,7 +325,7 @@ namespace SimpleMemo
             if (File.Exists(configPath))
             {
                 this.btnGeneral_Click(sender, e);
-                // The indexes follow the argument order of WriteConifgGeneral: startup,
+                // The indexes follow the argument order of WriteConfigGeneral: startup,
                 // start-show, auto-save flag, minutes, auto-backup flag, days.
                 this.ckbStartup.Checked = Convert.ToBoolean(FileManager.configGeneralValues[0]);
                 this.ckbStartShow.Checked = Convert.ToBoolean(FileManager.configGeneralValues[1]);

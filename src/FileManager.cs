@@ -142,7 +142,7 @@ namespace SimpleMemo
         /// <param name="saveValue">메모 저장 최소 (3~30초)</param>
         /// <param name="backup">자동으로 메모를 백업하는 기능 사용 여부</param>
         /// <param name="backupValue">메모 백업 주기 최소(7~90일)</param>
-        public static void WriteConifgGeneral(string filePath, bool startup, bool startShow, bool save, decimal saveValue, bool backup, decimal backupValue)
+        public static void WriteConfigGeneral(string filePath, bool startup, bool startShow, bool save, decimal saveValue, bool backup, decimal backupValue)
         {
             WritePrivateProfileString("General", "Startup", startup.ToString(), filePath);
             WritePrivateProfileString("General", "StartShow", startShow.ToString(), filePath);

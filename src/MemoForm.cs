@@ -49,7 +49,7 @@ namespace SimpleMemo
         private Panel pnlTextBox;
         private ContextMenuStrip cmsTextBoxMenu;
         private ContextMenuStrip cmsMemoMenu;
-        private ToolStripMenuItem newMainMenuItem;
+        private ToolStripMenuItem newMemoMenuItem;
         private ToolStripMenuItem undoTextBoxMenuItem;
         private ToolTip toolTip1;
         private ToolStripMenuItem titleMemoMenuItem;
@@ -87,7 +87,7 @@ namespace SimpleMemo
         private ToolStripMenuItem colorMemoMenuItem3;
         private Panel panel2;
         private ContextMenuStrip cmsTitleMenu;
-        private ToolStripMenuItem openTilteMenuItem;
+        private ToolStripMenuItem openTitleMenuItem;
         private ToolStripMenuItem foldMemoMenuItem;
         private ToolStripSeparator toolStripSeparator8;
         private ToolStripSeparator toolStripSeparator9;
@@ -265,7 +265,7 @@ namespace SimpleMemo
             if (this.txbMemo.CanRedo) this.redoTextBoxMenuItem.Enabled = true;
             else this.redoTextBoxMenuItem.Enabled = false;
         }
-        private void NullRerenceChangeDefaultFont()
+        private void NullReferenceChangeDefaultFont()
         {
             if (txbMemo.SelectionFont == null)
             {
@@ -449,11 +449,11 @@ namespace SimpleMemo
             {
                 if (this.IsFold)
                 {
-                    this.openTilteMenuItem.Text = "메모 펼치기(&O)  Double Click";
+                    this.openTitleMenuItem.Text = "메모 펼치기(&O)  Double Click";
                 }
                 else
                 {
-                    this.openTilteMenuItem.Text = "메모 접기(&F)    Double Click";
+                    this.openTitleMenuItem.Text = "메모 접기(&F)    Double Click";
                 }
 
                 if (this.IsPassword)
@@ -629,16 +629,16 @@ namespace SimpleMemo
         }
         private void fontMemoMenuItem_Click(object sender, System.EventArgs e)
         {
-            FontDialog fondDlg = new FontDialog();
+            FontDialog fontDlg = new FontDialog();
 
             if (this.txbMemo.SelectionLength == 0)
             {
-                fondDlg.Font = new Font(this.txbMemo.Font.FontFamily
+                fontDlg.Font = new Font(this.txbMemo.Font.FontFamily
                     , this.txbMemo.Font.Size, this.txbMemo.Font.Style);
             }
-            if (fondDlg.ShowDialog() == DialogResult.OK)
+            if (fontDlg.ShowDialog() == DialogResult.OK)
             {
-                this.MemoFont = fondDlg.Font;
+                this.MemoFont = fontDlg.Font;
             }
         }
         private void fontColorMemoMenuItem_Click(object sender, System.EventArgs e)
@@ -651,7 +651,7 @@ namespace SimpleMemo
                 this.MemoFontColor = colorDlg.Color;
             }
         }
-        private void openTilteMenuItem_Click(object sender, EventArgs e)
+        private void openTitleMenuItem_Click(object sender, EventArgs e)
         {
             if (!this.isFold)
             {
@@ -757,18 +757,18 @@ namespace SimpleMemo
         }
         private void fontTextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
-            FontDialog fondDlg = new FontDialog();
+            FontDialog fontDlg = new FontDialog();
 
-            NullRerenceChangeDefaultFont(); //폰트 처리
+            NullReferenceChangeDefaultFont(); //폰트 처리
 
             if (this.txbMemo.SelectionLength == 0)
             {
-                fondDlg.Font = new Font(this.txbMemo.SelectionFont.FontFamily
+                fontDlg.Font = new Font(this.txbMemo.SelectionFont.FontFamily
                     , this.txbMemo.SelectionFont.Size, this.txbMemo.SelectionFont.Style);
             }
-            if (fondDlg.ShowDialog() == DialogResult.OK)
+            if (fontDlg.ShowDialog() == DialogResult.OK)
             {
-                this.txbMemo.SelectionFont = fondDlg.Font;
+                this.txbMemo.SelectionFont = fontDlg.Font;
             }
         }
         private void fontColorTextBoxMenuItem_Click(object sender, System.EventArgs e)
@@ -813,7 +813,7 @@ namespace SimpleMemo
         }
         private void boldTextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
-            NullRerenceChangeDefaultFont();
+            NullReferenceChangeDefaultFont();
             FontStyle ftBold = this.txbMemo.SelectionFont.Style;
             if (!this.txbMemo.SelectionFont.Bold)
             {
@@ -828,7 +828,7 @@ namespace SimpleMemo
         }
         private void bigTextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
-            NullRerenceChangeDefaultFont();
+            NullReferenceChangeDefaultFont();
             FontFamily ftFamilyBig = this.txbMemo.SelectionFont.FontFamily;
             float ftSizeBig = this.txbMemo.SelectionFont.Size;
             FontStyle ftBold = this.txbMemo.SelectionFont.Style;
@@ -836,7 +836,7 @@ namespace SimpleMemo
         }
         private void smallTextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
-            NullRerenceChangeDefaultFont();
+            NullReferenceChangeDefaultFont();
             FontFamily ftFamilyBig = this.txbMemo.SelectionFont.FontFamily;
             float ftSizeBig = this.txbMemo.SelectionFont.Size;
             FontStyle ftBold = this.txbMemo.SelectionFont.Style;
@@ -846,7 +846,7 @@ namespace SimpleMemo
         {
             if (e.KeyCode == Keys.B && e.Modifiers == (Keys.Shift | Keys.Alt))
             {
-                NullRerenceChangeDefaultFont();
+                NullReferenceChangeDefaultFont();
                 FontStyle ftBold = this.txbMemo.SelectionFont.Style;
                 if (!this.txbMemo.SelectionFont.Bold)
                     this.txbMemo.SelectionFont = new Font(this.txbMemo.SelectionFont, ftBold | FontStyle.Bold);
@@ -855,7 +855,7 @@ namespace SimpleMemo
             }
             if (e.KeyCode == Keys.E && e.Modifiers == (Keys.Shift | Keys.Alt))
             {
-                NullRerenceChangeDefaultFont();
+                NullReferenceChangeDefaultFont();
                 FontFamily ftFamilyBig = this.txbMemo.SelectionFont.FontFamily;
                 float ftSizeBig = this.txbMemo.SelectionFont.Size;
                 FontStyle ftBold = this.txbMemo.SelectionFont.Style;
@@ -863,7 +863,7 @@ namespace SimpleMemo
             }
             if (e.KeyCode == Keys.R && e.Modifiers == (Keys.Shift | Keys.Alt))
             {
-                NullRerenceChangeDefaultFont();
+                NullReferenceChangeDefaultFont();
                 FontFamily ftFamilyBig = this.txbMemo.SelectionFont.FontFamily;
                 float ftSizeBig = this.txbMemo.SelectionFont.Size;
                 FontStyle ftBold = this.txbMemo.SelectionFont.Style;
@@ -996,7 +996,7 @@ namespace SimpleMemo
             this.titleTitleMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
             this.fixTitleMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.openTilteMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.openTitleMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.passwordTitleMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.btnMenu = new SimpleMemo.UserButton();
             this.btnLock = new SimpleMemo.UserButton();
@@ -1004,7 +1004,7 @@ namespace SimpleMemo
             this.lblTitle = new System.Windows.Forms.Label();
             this.pnlTextBox = new System.Windows.Forms.Panel();
             this.cmsMemoMenu = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.newMainMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.newMemoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SaveMemoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.titleMemoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -1243,7 +1243,7 @@ namespace SimpleMemo
             this.titleTitleMenuItem,
             this.toolStripSeparator10,
             this.fixTitleMenuItem,
-            this.openTilteMenuItem,
+            this.openTitleMenuItem,
             this.passwordTitleMenuItem});
             this.cmsTitleMenu.Name = "cmsTitleMenu";
             this.cmsTitleMenu.Size = new System.Drawing.Size(233, 98);
@@ -1267,12 +1267,12 @@ namespace SimpleMemo
             this.fixTitleMenuItem.Text = "메모 고정(&X)";
             this.fixTitleMenuItem.Click += new System.EventHandler(this.fixMemoMenuItem_Click);
             // 
-            // openTilteMenuItem
+            // openTitleMenuItem
             // 
-            this.openTilteMenuItem.Name = "openTilteMenuItem";
-            this.openTilteMenuItem.Size = new System.Drawing.Size(232, 22);
-            this.openTilteMenuItem.Text = "메모 펼치기(&O)  Double Click";
-            this.openTilteMenuItem.Click += new System.EventHandler(this.openTilteMenuItem_Click);
+            this.openTitleMenuItem.Name = "openTitleMenuItem";
+            this.openTitleMenuItem.Size = new System.Drawing.Size(232, 22);
+            this.openTitleMenuItem.Text = "메모 펼치기(&O)  Double Click";
+            this.openTitleMenuItem.Click += new System.EventHandler(this.openTitleMenuItem_Click);
             // 
             // passwordTitleMenuItem
             // 
@@ -1362,7 +1362,7 @@ namespace SimpleMemo
             // cmsMemoMenu
             // 
             this.cmsMemoMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.newMainMenuItem,
+            this.newMemoMenuItem,
             this.SaveMemoMenuItem,
             this.toolStripSeparator5,
             this.titleMemoMenuItem,
@@ -1379,12 +1379,12 @@ namespace SimpleMemo
             this.cmsMemoMenu.Size = new System.Drawing.Size(234, 226);
             this.cmsMemoMenu.Opening += new System.ComponentModel.CancelEventHandler(this.cmsMemoMenu_Opening);
             // 
-            // newMainMenuItem
+            // newMemoMenuItem
             // 
-            this.newMainMenuItem.Name = "newMainMenuItem";
-            this.newMainMenuItem.Size = new System.Drawing.Size(233, 22);
-            this.newMainMenuItem.Text = "새 메모(&N)         Ctrl+Alt+N";
-            this.newMainMenuItem.Click += new System.EventHandler(this.newMemoMenuItem_Click);
+            this.newMemoMenuItem.Name = "newMemoMenuItem";
+            this.newMemoMenuItem.Size = new System.Drawing.Size(233, 22);
+            this.newMemoMenuItem.Text = "새 메모(&N)         Ctrl+Alt+N";
+            this.newMemoMenuItem.Click += new System.EventHandler(this.newMemoMenuItem_Click);
             // 
             // SaveMemoMenuItem
             // 

@@ -56,7 +56,7 @@ namespace SimpleMemo
             // Position and size are written back on closing so the next start restores them.
             FileManager.WriteConfigManager(ConfigForm.configPath, Location.X, Location.Y, Width, Height);
         }
-        private void NullRerenceChangeDefaultFont()
+        private void NullReferenceChangeDefaultFont()
         {
             //richTextBox1.SelectionFont.Style의 Null 참조 예외 string선택시 오류
             if (richTextBox1.SelectionFont == null)
@@ -904,7 +904,7 @@ namespace SimpleMemo
 
             // SelectionFont is null when the selection mixes fonts, so it is reset before its
             // properties are read.
-            NullRerenceChangeDefaultFont();
+            NullReferenceChangeDefaultFont();
             if (richTextBox1.SelectionFont.Bold == false) { boldTextBoxMenuItem.Checked = false; }
             else { boldTextBoxMenuItem.Checked = true; }
 
@@ -975,7 +975,7 @@ namespace SimpleMemo
         {
             FontDialog fontDialog = new FontDialog();
             //기본 폰트 설정
-            NullRerenceChangeDefaultFont();
+            NullReferenceChangeDefaultFont();
             //대화창 열기전 기본값 설정
             if (richTextBox1.SelectionLength == 0)
             {
@@ -1028,7 +1028,7 @@ namespace SimpleMemo
         }
         private void boldTextBoxMenuItem_Click(object sender, EventArgs e)
         {
-            NullRerenceChangeDefaultFont();
+            NullReferenceChangeDefaultFont();
 
             FontStyle rSS = richTextBox1.SelectionFont.Style;
             if (richTextBox1.SelectionFont.Bold == false)
@@ -1046,7 +1046,7 @@ namespace SimpleMemo
         }
         private void bigTextBoxMenuItem_Click(object sender, EventArgs e)
         {
-            NullRerenceChangeDefaultFont();
+            NullReferenceChangeDefaultFont();
 
             FontFamily rSS = richTextBox1.SelectionFont.FontFamily;
             float rSSz = richTextBox1.SelectionFont.Size;
@@ -1055,7 +1055,7 @@ namespace SimpleMemo
         }
         private void smallTextBoxMenuItem_Click(object sender, EventArgs e)
         {
-            NullRerenceChangeDefaultFont();
+            NullReferenceChangeDefaultFont();
 
             FontFamily rSS = richTextBox1.SelectionFont.FontFamily;
             float rSSz = richTextBox1.SelectionFont.Size;
@@ -1068,7 +1068,7 @@ namespace SimpleMemo
             {
                 if (e.KeyCode == Keys.B && e.Modifiers == (Keys.Shift | Keys.Alt))
                 {
-                    NullRerenceChangeDefaultFont();
+                    NullReferenceChangeDefaultFont();
                     FontStyle rSS = richTextBox1.SelectionFont.Style;
                     if (richTextBox1.SelectionFont.Bold == false)
                         richTextBox1.SelectionFont = new Font(richTextBox1.SelectionFont, rSS | FontStyle.Bold);
@@ -1077,7 +1077,7 @@ namespace SimpleMemo
                 }
                 if (e.KeyCode == Keys.E && e.Modifiers == (Keys.Shift | Keys.Alt))
                 {
-                    NullRerenceChangeDefaultFont();
+                    NullReferenceChangeDefaultFont();
                     FontFamily rSS = richTextBox1.SelectionFont.FontFamily;
                     float rSSz = richTextBox1.SelectionFont.Size;
                     FontStyle rSSs = richTextBox1.SelectionFont.Style;
@@ -1085,7 +1085,7 @@ namespace SimpleMemo
                 }
                 if (e.KeyCode == Keys.R && e.Modifiers == (Keys.Shift | Keys.Alt))
                 {
-                    NullRerenceChangeDefaultFont();
+                    NullReferenceChangeDefaultFont();
                     FontFamily rSS = richTextBox1.SelectionFont.FontFamily;
                     float rSSz = richTextBox1.SelectionFont.Size;
                     FontStyle rSSs = richTextBox1.SelectionFont.Style;

@@ -157,7 +157,7 @@ namespace SimpleMemo
 			this.AutoBackupPath();
 			// 600000 ms means the backup condition is checked every 10 minutes.
 			this.backupTimer.Interval = 600000;
-			this.backupTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.backupTimer_Elaapsed);
+			this.backupTimer.Elapsed += new System.Timers.ElapsedEventHandler(this.backupTimer_Elapsed);
 			this.backupTimer.Start();
 
 			this.Visible = false;
@@ -190,7 +190,7 @@ namespace SimpleMemo
 		/// </summary>
 		private void InitConfigFileCreate()
 		{
-			FileManager.WriteConifgGeneral(ConfigForm.configPath, false, true, true, 5, true, 1);
+			FileManager.WriteConfigGeneral(ConfigForm.configPath, false, true, true, 5, true, 1);
 			FileManager.WriteConfigAutoBackupStartDate(ConfigForm.configPath, DateTime.MinValue);
 			FileManager.WriteConfigFirstRun(ConfigForm.configPath, true);
 			FileManager.WriteConfigMemo(ConfigForm.configPath, "굴림", "10", Color.FromArgb(255, 200, 100), Color.FromArgb(255, 150, 0), 0.75);
@@ -201,7 +201,7 @@ namespace SimpleMemo
 		/// Runs on a thread-pool thread, because System.Timers.Timer has no SynchronizingObject set
 		/// here.
 		/// </summary>
-		private void backupTimer_Elaapsed(object sender, ElapsedEventArgs e)
+		private void backupTimer_Elapsed(object sender, ElapsedEventArgs e)
 		{
 			// Index 4 turns automatic backup on, index 5 is the interval in days, and index 6 is
 			// the date of the last backup.

@@ -281,7 +281,7 @@ namespace SimpleMemo.Tests
             App.Run(() =>
             {
                 MemoForm guide = StartWithOneNote("");
-                App.Click(guide, "newMainMenuItem");
+                App.Click(guide, "newMemoMenuItem");
                 MemoForm note = App.Notes.Single(x => x != guide);
                 Size size = note.Size;
                 Assert.NotEqual(guide.Height, size.Height);

@@ -80,7 +80,7 @@ namespace SimpleMemo.Tests
                 App.Click(App.Tray, "managerTrayMenuItem");
                 App.Click(App.Tray, "newTrayMenuItem");
                 App.Raise(App.Tray, "notifyIcon1_DoubleClick", EventArgs.Empty);
-                App.Click(guide, "newMainMenuItem");
+                App.Click(guide, "newMemoMenuItem");
                 MemoForm[] notes = App.Notes.Where(x => x != guide).OrderBy(x => x.Title).ToArray();
                 Assert.Equal(new[] { "메모1", "메모2", "메모3" }, notes.Select(x => x.Title));
                 Assert.Equal(new Point(ScreenWidth - 284, guide.Height), notes[0].Location);
@@ -113,7 +113,7 @@ namespace SimpleMemo.Tests
             App.Run(() =>
             {
                 App.Start();
-                FileManager.WriteConifgGeneral(ConfigForm.configPath, false, false, true, 5, true, 1);
+                FileManager.WriteConfigGeneral(ConfigForm.configPath, false, false, true, 5, true, 1);
                 App.Start(fresh: false);
                 Assert.Empty(App.Notes);
                 App.Click(App.Tray, "displayTrayMenuItem");
@@ -178,7 +178,7 @@ namespace SimpleMemo.Tests
                 Assert.Equal(DateTime.Now.ToShortDateString(), FileManager.configGeneralValues[6]);
 
                 File.Delete(copy);
-                App.Raise(App.Tray, "backupTimer_Elaapsed", null);
+                App.Raise(App.Tray, "backupTimer_Elapsed", null);
                 Assert.False(File.Exists(copy));
             });
         }
@@ -216,7 +216,7 @@ namespace SimpleMemo.Tests
                 Assert.Equal(2, Directory.GetFiles(App.Data).Length);
 
                 // The auto-backup folder lies in the program's folder, among those a restore clears.
-                App.Raise(App.Tray, "backupTimer_Elaapsed", null);
+                App.Raise(App.Tray, "backupTimer_Elapsed", null);
                 Restore(App.Dir + "backup");
                 Assert.Equal("Simple Memo 가이드", Assert.Single(App.Notes).Title);
                 Assert.Equal(2, Directory.GetFiles(App.Data).Length);
