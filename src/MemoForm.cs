@@ -784,90 +784,90 @@ namespace SimpleMemo
         }
         private void Time1TextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
-            int time1 = this.txbMemo.SelectionStart;
-            this.txbMemo.Select(time1, 0);
+            int selectionStart = this.txbMemo.SelectionStart;
+            this.txbMemo.Select(selectionStart, 0);
             this.txbMemo.SelectedText = this.Time1TextBoxMenuItem.Text;
-            this.txbMemo.SelectionStart = time1;
+            this.txbMemo.SelectionStart = selectionStart;
         }
         private void Time2TextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
             // 시스템 시간 받아옴 ( Time1TextBoxMenuItem을  따르게 함)
-            int time2 = this.txbMemo.SelectionStart;
-            this.txbMemo.Select(time2, 0);
+            int selectionStart = this.txbMemo.SelectionStart;
+            this.txbMemo.Select(selectionStart, 0);
             this.txbMemo.SelectedText = this.Time2TextBoxMenuItem.Text;
-            this.txbMemo.SelectionStart = time2;
+            this.txbMemo.SelectionStart = selectionStart;
         }
         private void Time3TextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
-            int time2 = this.txbMemo.SelectionStart;
-            this.txbMemo.Select(time2, 0);
+            int selectionStart = this.txbMemo.SelectionStart;
+            this.txbMemo.Select(selectionStart, 0);
             this.txbMemo.SelectedText = this.Time3TextBoxMenuItem.Text;
-            this.txbMemo.SelectionStart = time2;
+            this.txbMemo.SelectionStart = selectionStart;
         }
         private void Time4TextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
-            int time2 = this.txbMemo.SelectionStart;
-            this.txbMemo.Select(time2, 0);
+            int selectionStart = this.txbMemo.SelectionStart;
+            this.txbMemo.Select(selectionStart, 0);
             this.txbMemo.SelectedText = this.Time4TextBoxMenuItem.Text;
-            this.txbMemo.SelectionStart = time2;
+            this.txbMemo.SelectionStart = selectionStart;
         }
         private void boldTextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
             NullReferenceChangeDefaultFont();
-            FontStyle ftBold = this.txbMemo.SelectionFont.Style;
+            FontStyle ftStyle = this.txbMemo.SelectionFont.Style;
             if (!this.txbMemo.SelectionFont.Bold)
             {
-                this.txbMemo.SelectionFont = new Font(this.txbMemo.SelectionFont, ftBold | FontStyle.Bold);
+                this.txbMemo.SelectionFont = new Font(this.txbMemo.SelectionFont, ftStyle | FontStyle.Bold);
                 this.boldTextBoxMenuItem.Checked = true;
             }
             else
             {
-                this.txbMemo.SelectionFont = new Font(this.txbMemo.SelectionFont, ftBold ^ FontStyle.Bold);
+                this.txbMemo.SelectionFont = new Font(this.txbMemo.SelectionFont, ftStyle ^ FontStyle.Bold);
                 this.boldTextBoxMenuItem.Checked = false;
             }
         }
         private void bigTextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
             NullReferenceChangeDefaultFont();
-            FontFamily ftFamilyBig = this.txbMemo.SelectionFont.FontFamily;
-            float ftSizeBig = this.txbMemo.SelectionFont.Size;
-            FontStyle ftBold = this.txbMemo.SelectionFont.Style;
-            this.txbMemo.SelectionFont = new Font(ftFamilyBig, ftSizeBig + 1, ftBold);
+            FontFamily ftFamily = this.txbMemo.SelectionFont.FontFamily;
+            float ftSize = this.txbMemo.SelectionFont.Size;
+            FontStyle ftStyle = this.txbMemo.SelectionFont.Style;
+            this.txbMemo.SelectionFont = new Font(ftFamily, ftSize + 1, ftStyle);
         }
         private void smallTextBoxMenuItem_Click(object sender, System.EventArgs e)
         {
             NullReferenceChangeDefaultFont();
-            FontFamily ftFamilyBig = this.txbMemo.SelectionFont.FontFamily;
-            float ftSizeBig = this.txbMemo.SelectionFont.Size;
-            FontStyle ftBold = this.txbMemo.SelectionFont.Style;
-            this.txbMemo.SelectionFont = new Font(ftFamilyBig, Math.Max(ftSizeBig - 1, 1), ftBold);
+            FontFamily ftFamily = this.txbMemo.SelectionFont.FontFamily;
+            float ftSize = this.txbMemo.SelectionFont.Size;
+            FontStyle ftStyle = this.txbMemo.SelectionFont.Style;
+            this.txbMemo.SelectionFont = new Font(ftFamily, Math.Max(ftSize - 1, 1), ftStyle);
         }
         private void txbMemo_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.B && e.Modifiers == (Keys.Shift | Keys.Alt))
             {
                 NullReferenceChangeDefaultFont();
-                FontStyle ftBold = this.txbMemo.SelectionFont.Style;
+                FontStyle ftStyle = this.txbMemo.SelectionFont.Style;
                 if (!this.txbMemo.SelectionFont.Bold)
-                    this.txbMemo.SelectionFont = new Font(this.txbMemo.SelectionFont, ftBold | FontStyle.Bold);
+                    this.txbMemo.SelectionFont = new Font(this.txbMemo.SelectionFont, ftStyle | FontStyle.Bold);
                 else
-                    this.txbMemo.SelectionFont = new Font(this.txbMemo.SelectionFont, ftBold ^ FontStyle.Bold);
+                    this.txbMemo.SelectionFont = new Font(this.txbMemo.SelectionFont, ftStyle ^ FontStyle.Bold);
             }
             if (e.KeyCode == Keys.E && e.Modifiers == (Keys.Shift | Keys.Alt))
             {
                 NullReferenceChangeDefaultFont();
-                FontFamily ftFamilyBig = this.txbMemo.SelectionFont.FontFamily;
-                float ftSizeBig = this.txbMemo.SelectionFont.Size;
-                FontStyle ftBold = this.txbMemo.SelectionFont.Style;
-                this.txbMemo.SelectionFont = new Font(ftFamilyBig, ftSizeBig + 1, ftBold);
+                FontFamily ftFamily = this.txbMemo.SelectionFont.FontFamily;
+                float ftSize = this.txbMemo.SelectionFont.Size;
+                FontStyle ftStyle = this.txbMemo.SelectionFont.Style;
+                this.txbMemo.SelectionFont = new Font(ftFamily, ftSize + 1, ftStyle);
             }
             if (e.KeyCode == Keys.R && e.Modifiers == (Keys.Shift | Keys.Alt))
             {
                 NullReferenceChangeDefaultFont();
-                FontFamily ftFamilyBig = this.txbMemo.SelectionFont.FontFamily;
-                float ftSizeBig = this.txbMemo.SelectionFont.Size;
-                FontStyle ftBold = this.txbMemo.SelectionFont.Style;
-                this.txbMemo.SelectionFont = new Font(ftFamilyBig, Math.Max(ftSizeBig - 1, 1), ftBold);
+                FontFamily ftFamily = this.txbMemo.SelectionFont.FontFamily;
+                float ftSize = this.txbMemo.SelectionFont.Size;
+                FontStyle ftStyle = this.txbMemo.SelectionFont.Style;
+                this.txbMemo.SelectionFont = new Font(ftFamily, Math.Max(ftSize - 1, 1), ftStyle);
             }
             if (e.KeyCode == Keys.K && e.Modifiers == Keys.Control)
             {

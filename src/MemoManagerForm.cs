@@ -398,19 +398,19 @@ namespace SimpleMemo
                 //리스트뷰로 보여진 파일이 메모(.smd)일 경우 보여주기
                 if (file.Extension.ToLower().CompareTo(".smd") == 0)
                 {
-                    string memoFile = file.FullName.Replace(".smd", ".sif");
+                    string infoFilePath = file.FullName.Replace(".smd", ".sif");
                     // A memo without an info file gets default values here, so that every listed
                     // memo has a title at index 7.
-                    if (!File.Exists(memoFile))
+                    if (!File.Exists(infoFilePath))
                     {
-                        FileManager.WriteMinSize(memoFile, false, new Size(200, 100), new Size(0, 0));
-                        FileManager.WriteMemoSize(memoFile, new Size(284, 156));
-                        FileManager.WriteMemoColor(memoFile, Color.FromArgb(255, 200, 100), Color.FromArgb(255, 150, 100));
-                        FileManager.WriteMemoLocation(memoFile, new Point(0, 0));
-                        FileManager.WriteMemoTitle(memoFile, "메모1");
-                        FileManager.WriteMemoPassword(memoFile, "false", "");
+                        FileManager.WriteMinSize(infoFilePath, false, new Size(200, 100), new Size(0, 0));
+                        FileManager.WriteMemoSize(infoFilePath, new Size(284, 156));
+                        FileManager.WriteMemoColor(infoFilePath, Color.FromArgb(255, 200, 100), Color.FromArgb(255, 150, 100));
+                        FileManager.WriteMemoLocation(infoFilePath, new Point(0, 0));
+                        FileManager.WriteMemoTitle(infoFilePath, "메모1");
+                        FileManager.WriteMemoPassword(infoFilePath, "false", "");
                     }
-                    string[] memoInfo = FileManager.ReadMemoInfo(memoFile);
+                    string[] memoInfo = FileManager.ReadMemoInfo(infoFilePath);
                     listView1.Items.Add(file.Name).SubItems.Add(memoInfo[7]);
                 }
             }
@@ -999,48 +999,48 @@ namespace SimpleMemo
         }
         private void Time1TextBoxMenuItem_Click(object sender, EventArgs e)
         {
-            int rSS = richTextBox1.SelectionStart;
-            richTextBox1.Select(rSS, 0);
+            int selectionStart = richTextBox1.SelectionStart;
+            richTextBox1.Select(selectionStart, 0);
             richTextBox1.SelectedText = Time1TextBoxMenuItem.Text;
             // The cursor goes back to where the insertion started.
-            richTextBox1.SelectionStart = rSS; //커서위치 지정- 삽입하던 커서위치 유지
+            richTextBox1.SelectionStart = selectionStart; //커서위치 지정- 삽입하던 커서위치 유지
         }
         private void Time2TextBoxMenuItem_Click(object sender, EventArgs e)
         {
-            int rSS = richTextBox1.SelectionStart;
-            richTextBox1.Select(rSS, 0);
+            int selectionStart = richTextBox1.SelectionStart;
+            richTextBox1.Select(selectionStart, 0);
             richTextBox1.SelectedText = Time2TextBoxMenuItem.Text;
-            richTextBox1.SelectionStart = rSS;
+            richTextBox1.SelectionStart = selectionStart;
         }
         private void Time3TextBoxMenuItem_Click(object sender, EventArgs e)
         {
-            int rSS = richTextBox1.SelectionStart;
-            richTextBox1.Select(rSS, 0);
+            int selectionStart = richTextBox1.SelectionStart;
+            richTextBox1.Select(selectionStart, 0);
             richTextBox1.SelectedText = Time3TextBoxMenuItem.Text;
-            richTextBox1.SelectionStart = rSS;
+            richTextBox1.SelectionStart = selectionStart;
         }
         private void Time4TextBoxMenuItem_Click(object sender, EventArgs e)
         {
-            int rSS = richTextBox1.SelectionStart;
-            richTextBox1.Select(rSS, 0);
+            int selectionStart = richTextBox1.SelectionStart;
+            richTextBox1.Select(selectionStart, 0);
             richTextBox1.SelectedText = Time4TextBoxMenuItem.Text;
-            richTextBox1.SelectionStart = rSS;
+            richTextBox1.SelectionStart = selectionStart;
         }
         private void boldTextBoxMenuItem_Click(object sender, EventArgs e)
         {
             NullReferenceChangeDefaultFont();
 
-            FontStyle rSS = richTextBox1.SelectionFont.Style;
+            FontStyle ftStyle = richTextBox1.SelectionFont.Style;
             if (richTextBox1.SelectionFont.Bold == false)
             {
                 // OR adds bold to the current style. In the else branch XOR removes it, because
                 // bold is known to be set there.
-                richTextBox1.SelectionFont = new Font(richTextBox1.SelectionFont, rSS | FontStyle.Bold);
+                richTextBox1.SelectionFont = new Font(richTextBox1.SelectionFont, ftStyle | FontStyle.Bold);
                 boldTextBoxMenuItem.Checked = true;
             }
             else
             {
-                richTextBox1.SelectionFont = new Font(richTextBox1.SelectionFont, rSS ^ FontStyle.Bold);
+                richTextBox1.SelectionFont = new Font(richTextBox1.SelectionFont, ftStyle ^ FontStyle.Bold);
                 boldTextBoxMenuItem.Checked = false;
             }
         }
@@ -1048,19 +1048,19 @@ namespace SimpleMemo
         {
             NullReferenceChangeDefaultFont();
 
-            FontFamily rSS = richTextBox1.SelectionFont.FontFamily;
-            float rSSz = richTextBox1.SelectionFont.Size;
-            FontStyle rSSs = richTextBox1.SelectionFont.Style;
-            richTextBox1.SelectionFont = new Font(rSS, rSSz + 1, rSSs);
+            FontFamily ftFamily = richTextBox1.SelectionFont.FontFamily;
+            float ftSize = richTextBox1.SelectionFont.Size;
+            FontStyle ftStyle = richTextBox1.SelectionFont.Style;
+            richTextBox1.SelectionFont = new Font(ftFamily, ftSize + 1, ftStyle);
         }
         private void smallTextBoxMenuItem_Click(object sender, EventArgs e)
         {
             NullReferenceChangeDefaultFont();
 
-            FontFamily rSS = richTextBox1.SelectionFont.FontFamily;
-            float rSSz = richTextBox1.SelectionFont.Size;
-            FontStyle rSSs = richTextBox1.SelectionFont.Style;
-            richTextBox1.SelectionFont = new Font(rSS, Math.Max(rSSz - 1, 1), rSSs);
+            FontFamily ftFamily = richTextBox1.SelectionFont.FontFamily;
+            float ftSize = richTextBox1.SelectionFont.Size;
+            FontStyle ftStyle = richTextBox1.SelectionFont.Style;
+            richTextBox1.SelectionFont = new Font(ftFamily, Math.Max(ftSize - 1, 1), ftStyle);
         }
         private void richTextBox1_KeyDown(object sender, KeyEventArgs e)
         {
@@ -1069,27 +1069,27 @@ namespace SimpleMemo
                 if (e.KeyCode == Keys.B && e.Modifiers == (Keys.Shift | Keys.Alt))
                 {
                     NullReferenceChangeDefaultFont();
-                    FontStyle rSS = richTextBox1.SelectionFont.Style;
+                    FontStyle ftStyle = richTextBox1.SelectionFont.Style;
                     if (richTextBox1.SelectionFont.Bold == false)
-                        richTextBox1.SelectionFont = new Font(richTextBox1.SelectionFont, rSS | FontStyle.Bold);
+                        richTextBox1.SelectionFont = new Font(richTextBox1.SelectionFont, ftStyle | FontStyle.Bold);
                     else
-                        richTextBox1.SelectionFont = new Font(richTextBox1.SelectionFont, rSS ^ FontStyle.Bold);
+                        richTextBox1.SelectionFont = new Font(richTextBox1.SelectionFont, ftStyle ^ FontStyle.Bold);
                 }
                 if (e.KeyCode == Keys.E && e.Modifiers == (Keys.Shift | Keys.Alt))
                 {
                     NullReferenceChangeDefaultFont();
-                    FontFamily rSS = richTextBox1.SelectionFont.FontFamily;
-                    float rSSz = richTextBox1.SelectionFont.Size;
-                    FontStyle rSSs = richTextBox1.SelectionFont.Style;
-                    richTextBox1.SelectionFont = new Font(rSS, rSSz + 1, rSSs);
+                    FontFamily ftFamily = richTextBox1.SelectionFont.FontFamily;
+                    float ftSize = richTextBox1.SelectionFont.Size;
+                    FontStyle ftStyle = richTextBox1.SelectionFont.Style;
+                    richTextBox1.SelectionFont = new Font(ftFamily, ftSize + 1, ftStyle);
                 }
                 if (e.KeyCode == Keys.R && e.Modifiers == (Keys.Shift | Keys.Alt))
                 {
                     NullReferenceChangeDefaultFont();
-                    FontFamily rSS = richTextBox1.SelectionFont.FontFamily;
-                    float rSSz = richTextBox1.SelectionFont.Size;
-                    FontStyle rSSs = richTextBox1.SelectionFont.Style;
-                    richTextBox1.SelectionFont = new Font(rSS, Math.Max(rSSz - 1, 1), rSSs);
+                    FontFamily ftFamily = richTextBox1.SelectionFont.FontFamily;
+                    float ftSize = richTextBox1.SelectionFont.Size;
+                    FontStyle ftStyle = richTextBox1.SelectionFont.Style;
+                    richTextBox1.SelectionFont = new Font(ftFamily, Math.Max(ftSize - 1, 1), ftStyle);
                 }
                 //글머리 기호
                 if (e.KeyCode == Keys.K && e.Modifiers == Keys.Control)

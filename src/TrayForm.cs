@@ -117,8 +117,8 @@ namespace SimpleMemo
 
 			DirectoryInfo di = new DirectoryInfo(DataPath());
 			startFileArray = (di.GetFiles());
-			System.IO.FileInfo file1 = new System.IO.FileInfo(ConfigForm.configPath);
-			if (!file1.Exists)
+			System.IO.FileInfo configFile = new System.IO.FileInfo(ConfigForm.configPath);
+			if (!configFile.Exists)
 			{
 				// Create the file empty and release it straight away, so the writers below can
 				// open it without a sharing conflict.
@@ -725,8 +725,8 @@ namespace SimpleMemo
 							f.Delete(true);
 					}
 
-					DirectoryInfo path1 = new DirectoryInfo(browserDlg.SelectedPath);
-					System.IO.FileInfo[] fileInfos = path1.GetFiles();
+					DirectoryInfo backupDir = new DirectoryInfo(browserDlg.SelectedPath);
+					System.IO.FileInfo[] fileInfos = backupDir.GetFiles();
 					if (fileInfos.Length != 0)
 					{
 						foreach (FileInfo fileInfo in fileInfos)
@@ -742,19 +742,19 @@ namespace SimpleMemo
 						}
 					}
 
-					DirectoryInfo[] directoryInfo1 = path1.GetDirectories();
-					foreach (DirectoryInfo f1 in directoryInfo1)
+					DirectoryInfo[] backupSubDirs = backupDir.GetDirectories();
+					foreach (DirectoryInfo backupSubDir in backupSubDirs)
 					{
-						Directory.CreateDirectory(appPath + f1.Name);
-						foreach (FileInfo fileInfo in f1.GetFiles())
+						Directory.CreateDirectory(appPath + backupSubDir.Name);
+						foreach (FileInfo fileInfo in backupSubDir.GetFiles())
 						{
 							if (fileInfo.Extension.ToLower().CompareTo(".smd") == 0)
 							{
-								fileInfo.CopyTo(appPath + f1.Name + "\\" + fileInfo.Name, true);
+								fileInfo.CopyTo(appPath + backupSubDir.Name + "\\" + fileInfo.Name, true);
 							}
 							if (fileInfo.Extension.ToLower().CompareTo(".sif") == 0)
 							{
-								fileInfo.CopyTo(appPath + f1.Name + "\\" + fileInfo.Name, true);
+								fileInfo.CopyTo(appPath + backupSubDir.Name + "\\" + fileInfo.Name, true);
 							}
 						}
 					}
