@@ -182,7 +182,7 @@ namespace SimpleMemo
                 this.tForm.SaveTimer.Stop();
             }
             // The trackbar runs 0–100 and form opacity runs 0.0–1.0, so 80 becomes 0.8.
-            double opacity = ((double)this.trbOpacity.Value) * 0.01;
+            double opacity = this.trbOpacity.Value * 0.01;
             foreach (MemoForm form in TrayForm.FormList)
             {
                 // Applied to every open note right away, as both the current and the inactive
@@ -215,7 +215,7 @@ namespace SimpleMemo
                     key.Close();
                     // The read-only handle cannot be written, so the key is reopened writable.
                     key = Registry.LocalMachine.OpenSubKey(runKeyPath, true);
-                    key.SetValue("Simple Memo", Application.ExecutablePath.ToString());
+                    key.SetValue("Simple Memo", Application.ExecutablePath);
                     key.Close();
                 }
                 else

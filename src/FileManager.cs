@@ -51,8 +51,8 @@ namespace SimpleMemo
         /// <param name="backColor">폼의 Back Color 값</param>
         public static void WriteMemoColor(string filePath, Color titleBarColor, Color backColor)
         {
-            WritePrivateProfileString("Form", "TitleBarColor", Convert.ToInt32(titleBarColor.ToArgb()).ToString(), filePath);
-            WritePrivateProfileString("Form", "BackColor", Convert.ToInt32(backColor.ToArgb()).ToString(), filePath);
+            WritePrivateProfileString("Form", "TitleBarColor", titleBarColor.ToArgb().ToString(), filePath);
+            WritePrivateProfileString("Form", "BackColor", backColor.ToArgb().ToString(), filePath);
         }
 
         /// <summary>
@@ -83,8 +83,8 @@ namespace SimpleMemo
         /// <param name="password">비밀번호</param>
         public static void WriteMemoPassword(string filePath, string isPassword, string password)
         {
-            WritePrivateProfileString("Secret", "isPassword", isPassword.ToString(), filePath);
-            WritePrivateProfileString("Secret", "Password", password.ToString(), filePath);
+            WritePrivateProfileString("Secret", "isPassword", isPassword, filePath);
+            WritePrivateProfileString("Secret", "Password", password, filePath);
         }
 
         /// <summary>
@@ -184,10 +184,10 @@ namespace SimpleMemo
         /// <param name="opacity">메모장 비활성화되었을 때의 투명도 값</param>
         public static void WriteConfigMemo(string filePath, string font, string fontSize, Color mColor, Color mBorderColor, double opacity)
         {
-            WritePrivateProfileString("Memo", "Font", font.ToString(), filePath);
-            WritePrivateProfileString("Memo", "FontSize", fontSize.ToString(), filePath);
-            WritePrivateProfileString("Memo", "MemoColor", Convert.ToInt32(mColor.ToArgb()).ToString(), filePath);
-            WritePrivateProfileString("Memo", "MemoBorderColor", Convert.ToInt32(mBorderColor.ToArgb()).ToString(), filePath);
+            WritePrivateProfileString("Memo", "Font", font, filePath);
+            WritePrivateProfileString("Memo", "FontSize", fontSize, filePath);
+            WritePrivateProfileString("Memo", "MemoColor", mColor.ToArgb().ToString(), filePath);
+            WritePrivateProfileString("Memo", "MemoBorderColor", mBorderColor.ToArgb().ToString(), filePath);
             WritePrivateProfileString("Memo", "DeactivateOpacity", opacity.ToString(), filePath);
         }
 

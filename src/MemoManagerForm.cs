@@ -190,8 +190,7 @@ namespace SimpleMemo
 
         private void treeView1_KeyDown(object sender, KeyEventArgs e)
         {
-            // 113 is the key code of F2, the usual rename key.
-            if (e.KeyValue == 113)
+            if (e.KeyCode == Keys.F2)
             {
                 if (treeView1.SelectedNode.Text == "바탕화면" || treeView1.SelectedNode.Text == "자동백업")
                 {
@@ -485,7 +484,6 @@ namespace SimpleMemo
                 }
                 else
                 {
-                    Point loc = new Point(Location.X + 393, Location.Y + 80);
                     isOpenPasswordState = true;
                     PasswordInputForm passwordInputForm = new PasswordInputForm(this, selectDataFilePath, isOpenPasswordState);
                     passwordInputForm.Show();
@@ -552,11 +550,10 @@ namespace SimpleMemo
         {
             if (treeView1.SelectedNode.Text == "바탕화면" || treeView1.SelectedNode.Text == "자동백업")
             {
-                _ = MessageBox.Show("'바탕화면', '자동백업' 폴더에서는 '암호해제' 기능을 사용할 수 없습니다.");
+                MessageBox.Show("'바탕화면', '자동백업' 폴더에서는 '암호해제' 기능을 사용할 수 없습니다.");
             }
             else
             {
-                Point loc = new Point(Location.X + 393, Location.Y + 80);
                 isOpenPasswordState = false;
                 PasswordInputForm passwordInputForm = new PasswordInputForm(this, selectDataFilePath, isOpenPasswordState);
                 passwordInputForm.Show();

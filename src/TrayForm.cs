@@ -116,7 +116,7 @@ namespace SimpleMemo
 			FormList = Application.OpenForms.OfType<MemoForm>();
 
 			DirectoryInfo di = new DirectoryInfo(DataPath());
-			startFileArray = (di.GetFiles());
+			startFileArray = di.GetFiles();
 			System.IO.FileInfo configFile = new System.IO.FileInfo(ConfigForm.configPath);
 			if (!configFile.Exists)
 			{
