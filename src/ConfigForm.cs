@@ -39,8 +39,8 @@ namespace SimpleMemo
         /// <summary>
         /// These defaults match the color1 swatch, so a fresh dialog starts on the first color.
         /// </summary>
-        private Color mColor = Color.FromArgb(0xff, 200, 100);
-        private Color mBorderColor = Color.FromArgb(0xff, 150, 0);
+        private Color mColor = Color.FromArgb(255, 200, 100);
+        private Color mBorderColor = Color.FromArgb(255, 150, 0);
         private Button btnInitialize;
         private ComboBox cbxFont;
         private ComboBox cbxFontSize;
@@ -86,7 +86,7 @@ namespace SimpleMemo
 
         private void btnCancel_Click(object sender, EventArgs e)
         {
-            base.Close();
+            this.Close();
         }
 
         private void btnGeneral_Click(object sender, EventArgs e)
@@ -173,8 +173,8 @@ namespace SimpleMemo
             this.StartupCheck();
             if (this.ckbAutoSave.Checked)
             {
-                // 0xea60 is 60000 ms per minute, so 5 minutes gives an interval of 300000 ms.
-                this.tForm.SaveTimer.Interval = ((int)this.nudAutoSave.Value) * 0xea60;
+                // 60000 ms per minute, so 5 minutes gives an interval of 300000 ms.
+                this.tForm.SaveTimer.Interval = ((int)this.nudAutoSave.Value) * 60000;
                 this.tForm.SaveTimer.Start();
             }
             else
@@ -197,7 +197,7 @@ namespace SimpleMemo
             // Reread after writing so the cached arrays used by ConfigForm_Load match the file.
             FileManager.configGeneralValues = FileManager.ReadConfigGeneral(configPath);
             FileManager.configMemoValues = FileManager.ReadConfigMemo(configPath);
-            base.Close();
+            this.Close();
         }
 
         private void StartupCheck()
@@ -313,7 +313,7 @@ namespace SimpleMemo
         {
             if (e.KeyCode == Keys.Escape)
             {
-                base.Close();
+                this.Close();
             }
         }
 
@@ -349,7 +349,7 @@ namespace SimpleMemo
             }
             this.btnGeneral_Click(sender, e);
             // KeyPreview lets Escape reach ConfigForm_KeyDown even when a child control has focus.
-            base.KeyPreview = true;
+            this.KeyPreview = true;
         }
 
         protected override void Dispose(bool disposing)
@@ -411,15 +411,15 @@ namespace SimpleMemo
             this.panel1.Controls.Add(this.btnMemo);
             this.panel1.Location = new Point(10, 10);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(120, 0xca);
+            this.panel1.Size = new Size(120, 202);
             this.panel1.TabIndex = 0;
             this.btnMemo.BackColor = Color.White;
             this.btnMemo.FlatAppearance.BorderColor = Color.DimGray;
             this.btnMemo.FlatStyle = FlatStyle.Flat;
-            this.btnMemo.Font = new Font("굴림", 9f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
-            this.btnMemo.Location = new Point(3, 0x2b);
+            this.btnMemo.Font = new Font("굴림", 9f, FontStyle.Bold, GraphicsUnit.Point, 129);
+            this.btnMemo.Location = new Point(3, 43);
             this.btnMemo.Name = "btnMemo";
-            this.btnMemo.Size = new Size(0x70, 0x22);
+            this.btnMemo.Size = new Size(112, 34);
             this.btnMemo.TabIndex = 2;
             this.btnMemo.Text = "메모";
             this.btnMemo.UseVisualStyleBackColor = false;
@@ -427,10 +427,10 @@ namespace SimpleMemo
             this.btnGeneral.BackColor = Color.White;
             this.btnGeneral.FlatAppearance.BorderColor = Color.DimGray;
             this.btnGeneral.FlatStyle = FlatStyle.Flat;
-            this.btnGeneral.Font = new Font("굴림", 9f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.btnGeneral.Font = new Font("굴림", 9f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.btnGeneral.Location = new Point(14, 14);
             this.btnGeneral.Name = "btnGeneral";
-            this.btnGeneral.Size = new Size(0x70, 0x22);
+            this.btnGeneral.Size = new Size(112, 34);
             this.btnGeneral.TabIndex = 0;
             this.btnGeneral.Text = "일반";
             this.btnGeneral.UseVisualStyleBackColor = false;
@@ -439,15 +439,15 @@ namespace SimpleMemo
             this.pnlGeneral.BorderStyle = BorderStyle.FixedSingle;
             this.pnlGeneral.Controls.Add(this.lblGeneral);
             this.pnlGeneral.Controls.Add(this.pnlGeneral_1);
-            this.pnlGeneral.Location = new Point(0x8e, 10);
+            this.pnlGeneral.Location = new Point(142, 10);
             this.pnlGeneral.Name = "pnlGeneral";
-            this.pnlGeneral.Size = new Size(0x134, 0x137);
+            this.pnlGeneral.Size = new Size(308, 311);
             this.pnlGeneral.TabIndex = 0;
             this.lblGeneral.AutoSize = true;
-            this.lblGeneral.Font = new Font("굴림", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
-            this.lblGeneral.Location = new Point(0x16, 20);
+            this.lblGeneral.Font = new Font("굴림", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 129);
+            this.lblGeneral.Location = new Point(22, 20);
             this.lblGeneral.Name = "lblGeneral";
-            this.lblGeneral.Size = new Size(0x44, 13);
+            this.lblGeneral.Size = new Size(68, 13);
             this.lblGeneral.TabIndex = 0;
             this.lblGeneral.Text = "일반 설정";
             this.pnlGeneral_1.BorderStyle = BorderStyle.FixedSingle;
@@ -457,20 +457,20 @@ namespace SimpleMemo
             this.pnlGeneral_1.Controls.Add(this.ckbAutoSave);
             this.pnlGeneral_1.Controls.Add(this.ckbStartShow);
             this.pnlGeneral_1.Controls.Add(this.ckbStartup);
-            this.pnlGeneral_1.Location = new Point(12, 0x19);
+            this.pnlGeneral_1.Location = new Point(12, 25);
             this.pnlGeneral_1.Name = "pnlGeneral_1";
-            this.pnlGeneral_1.Size = new Size(0x11a, 0x10e);
+            this.pnlGeneral_1.Size = new Size(282, 270);
             this.pnlGeneral_1.TabIndex = 1;
-            this.nudAutoBackup.Location = new Point(0xda, 0x8a);
+            this.nudAutoBackup.Location = new Point(218, 138);
             this.nudAutoBackup.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.nudAutoBackup.Name = "nudAutoBackup";
-            this.nudAutoBackup.Size = new Size(0x30, 0x15);
+            this.nudAutoBackup.Size = new Size(48, 21);
             this.nudAutoBackup.TabIndex = 3;
             this.nudAutoBackup.Value = new decimal(new int[] { 1, 0, 0, 0 });
-            this.nudAutoSave.Location = new Point(0x8a, 0x67);
+            this.nudAutoSave.Location = new Point(138, 103);
             this.nudAutoSave.Minimum = new decimal(new int[] { 1, 0, 0, 0 });
             this.nudAutoSave.Name = "nudAutoSave";
-            this.nudAutoSave.Size = new Size(0x30, 0x15);
+            this.nudAutoSave.Size = new Size(48, 21);
             this.nudAutoSave.TabIndex = 3;
             this.nudAutoSave.Value = new decimal(new int[] { 5, 0, 0, 0 });
             this.ckbAutoBackup.AutoSize = true;
@@ -478,7 +478,7 @@ namespace SimpleMemo
             this.ckbAutoBackup.CheckState = CheckState.Checked;
             this.ckbAutoBackup.Location = new Point(30, 140);
             this.ckbAutoBackup.Name = "ckbAutoBackup";
-            this.ckbAutoBackup.Size = new Size(0xb6, 0x10);
+            this.ckbAutoBackup.Size = new Size(182, 16);
             this.ckbAutoBackup.TabIndex = 2;
             this.ckbAutoBackup.Text = "바탕화면 메모 자동 백업 (일)";
             this.ckbAutoBackup.UseVisualStyleBackColor = true;
@@ -486,9 +486,9 @@ namespace SimpleMemo
             this.ckbAutoSave.AutoSize = true;
             this.ckbAutoSave.Checked = true;
             this.ckbAutoSave.CheckState = CheckState.Checked;
-            this.ckbAutoSave.Location = new Point(30, 0x69);
+            this.ckbAutoSave.Location = new Point(30, 105);
             this.ckbAutoSave.Name = "ckbAutoSave";
-            this.ckbAutoSave.Size = new Size(0x66, 0x10);
+            this.ckbAutoSave.Size = new Size(102, 16);
             this.ckbAutoSave.TabIndex = 2;
             this.ckbAutoSave.Text = "자동 저장 (분)";
             this.ckbAutoSave.UseVisualStyleBackColor = true;
@@ -498,23 +498,23 @@ namespace SimpleMemo
             this.ckbStartShow.CheckState = CheckState.Checked;
             this.ckbStartShow.Location = new Point(30, 70);
             this.ckbStartShow.Name = "ckbStartShow";
-            this.ckbStartShow.Size = new Size(0xa8, 0x10);
+            this.ckbStartShow.Size = new Size(168, 16);
             this.ckbStartShow.TabIndex = 1;
             this.ckbStartShow.Text = "프로그램 시작시 메모 보기";
             this.ckbStartShow.UseVisualStyleBackColor = true;
             this.ckbStartup.AutoSize = true;
-            this.ckbStartup.Location = new Point(30, 0x23);
+            this.ckbStartup.Location = new Point(30, 35);
             this.ckbStartup.Name = "ckbStartup";
-            this.ckbStartup.Size = new Size(0x9c, 0x10);
+            this.ckbStartup.Size = new Size(156, 16);
             this.ckbStartup.TabIndex = 0;
             this.ckbStartup.Text = "윈도우 시작시 자동 실행";
             this.ckbStartup.UseVisualStyleBackColor = true;
             this.btnCancel.BackColor = Color.Gainsboro;
             this.btnCancel.FlatAppearance.BorderColor = Color.DimGray;
             this.btnCancel.FlatStyle = FlatStyle.Flat;
-            this.btnCancel.Location = new Point(10, 0x126);
+            this.btnCancel.Location = new Point(10, 294);
             this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new Size(120, 0x1b);
+            this.btnCancel.Size = new Size(120, 27);
             this.btnCancel.TabIndex = 6;
             this.btnCancel.Text = "취소";
             this.btnCancel.UseVisualStyleBackColor = false;
@@ -522,10 +522,10 @@ namespace SimpleMemo
             this.btnOK.BackColor = Color.Gainsboro;
             this.btnOK.FlatAppearance.BorderColor = Color.DimGray;
             this.btnOK.FlatStyle = FlatStyle.Flat;
-            this.btnOK.Font = new Font("굴림", 9f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
-            this.btnOK.Location = new Point(10, 0x105);
+            this.btnOK.Font = new Font("굴림", 9f, FontStyle.Bold, GraphicsUnit.Point, 129);
+            this.btnOK.Location = new Point(10, 261);
             this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new Size(120, 0x1b);
+            this.btnOK.Size = new Size(120, 27);
             this.btnOK.TabIndex = 5;
             this.btnOK.Text = "설정(&D)";
             this.btnOK.UseVisualStyleBackColor = false;
@@ -533,9 +533,9 @@ namespace SimpleMemo
             this.btnInitialize.BackColor = Color.Gainsboro;
             this.btnInitialize.FlatAppearance.BorderColor = Color.DimGray;
             this.btnInitialize.FlatStyle = FlatStyle.Flat;
-            this.btnInitialize.Location = new Point(10, 0xe4);
+            this.btnInitialize.Location = new Point(10, 228);
             this.btnInitialize.Name = "btnInitialize";
-            this.btnInitialize.Size = new Size(120, 0x1b);
+            this.btnInitialize.Size = new Size(120, 27);
             this.btnInitialize.TabIndex = 4;
             this.btnInitialize.Text = "환경 설정 초기화";
             this.btnInitialize.UseVisualStyleBackColor = false;
@@ -546,20 +546,20 @@ namespace SimpleMemo
             this.pnlMemo.Controls.Add(this.lblNewMemo);
             this.pnlMemo.Controls.Add(this.pnlMemo_2);
             this.pnlMemo.Controls.Add(this.pnlMemo_1);
-            this.pnlMemo.Location = new Point(0x8e, 10);
+            this.pnlMemo.Location = new Point(142, 10);
             this.pnlMemo.Name = "pnlMemo";
-            this.pnlMemo.Size = new Size(0x134, 0x137);
+            this.pnlMemo.Size = new Size(308, 311);
             this.pnlMemo.TabIndex = 1;
             this.lblOpacity.AutoSize = true;
-            this.lblOpacity.Font = new Font("굴림", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
-            this.lblOpacity.Location = new Point(0x16, 0x9c);
+            this.lblOpacity.Font = new Font("굴림", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 129);
+            this.lblOpacity.Location = new Point(22, 156);
             this.lblOpacity.Name = "lblOpacity";
-            this.lblOpacity.Size = new Size(0xb0, 13);
+            this.lblOpacity.Size = new Size(176, 13);
             this.lblOpacity.TabIndex = 2;
             this.lblOpacity.Text = "메모 비활성시 투명도 설정";
             this.lblNewMemo.AutoSize = true;
-            this.lblNewMemo.Font = new Font("굴림", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
-            this.lblNewMemo.Location = new Point(0x16, 20);
+            this.lblNewMemo.Font = new Font("굴림", 9.75f, FontStyle.Bold, GraphicsUnit.Point, 129);
+            this.lblNewMemo.Location = new Point(22, 20);
             this.lblNewMemo.Name = "lblNewMemo";
             this.lblNewMemo.Size = new Size(120, 13);
             this.lblNewMemo.TabIndex = 2;
@@ -567,24 +567,24 @@ namespace SimpleMemo
             this.pnlMemo_2.BorderStyle = BorderStyle.FixedSingle;
             this.pnlMemo_2.Controls.Add(this.tbxOpacity);
             this.pnlMemo_2.Controls.Add(this.trbOpacity);
-            this.pnlMemo_2.Location = new Point(12, 0xa2);
+            this.pnlMemo_2.Location = new Point(12, 162);
             this.pnlMemo_2.Name = "pnlMemo_2";
-            this.pnlMemo_2.Size = new Size(0x11a, 0x52);
+            this.pnlMemo_2.Size = new Size(282, 82);
             this.pnlMemo_2.TabIndex = 2;
-            this.tbxOpacity.Location = new Point(0xe8, 0x17);
+            this.tbxOpacity.Location = new Point(232, 23);
             this.tbxOpacity.Name = "tbxOpacity";
             this.tbxOpacity.ReadOnly = true;
-            this.tbxOpacity.Size = new Size(0x21, 0x15);
+            this.tbxOpacity.Size = new Size(33, 21);
             this.tbxOpacity.TabIndex = 1;
             this.tbxOpacity.Text = "75%";
             this.tbxOpacity.TextAlign = HorizontalAlignment.Center;
-            this.trbOpacity.Location = new Point(0x12, 0x17);
+            this.trbOpacity.Location = new Point(18, 23);
             this.trbOpacity.Maximum = 100;
             this.trbOpacity.Name = "trbOpacity";
-            this.trbOpacity.Size = new Size(0xcd, 0x2d);
+            this.trbOpacity.Size = new Size(205, 45);
             this.trbOpacity.TabIndex = 0;
             this.trbOpacity.TickStyle = TickStyle.None;
-            this.trbOpacity.Value = 0x4b;
+            this.trbOpacity.Value = 75;
             this.trbOpacity.ValueChanged += new EventHandler(this.trbOpacity_ValueChanged);
             this.pnlMemo_1.BorderStyle = BorderStyle.FixedSingle;
             this.pnlMemo_1.Controls.Add(this.color7);
@@ -598,117 +598,117 @@ namespace SimpleMemo
             this.pnlMemo_1.Controls.Add(this.label1);
             this.pnlMemo_1.Controls.Add(this.cbxFontSize);
             this.pnlMemo_1.Controls.Add(this.cbxFont);
-            this.pnlMemo_1.Location = new Point(12, 0x19);
+            this.pnlMemo_1.Location = new Point(12, 25);
             this.pnlMemo_1.Name = "pnlMemo_1";
-            this.pnlMemo_1.Size = new Size(0x11a, 0x6b);
+            this.pnlMemo_1.Size = new Size(282, 107);
             this.pnlMemo_1.TabIndex = 2;
-            this.color7.BackColor = Color.FromArgb(0xfb, 0xcf, 0xd0);
-            this.color7.FlatAppearance.BorderColor = Color.FromArgb(0xf4, 0x74, 0x77);
+            this.color7.BackColor = Color.FromArgb(251, 207, 208);
+            this.color7.FlatAppearance.BorderColor = Color.FromArgb(244, 116, 119);
             this.color7.FlatStyle = FlatStyle.Flat;
-            this.color7.Location = new Point(0xf1, 0x3f);
+            this.color7.Location = new Point(241, 63);
             this.color7.Name = "color7";
             this.color7.Size = new Size(20, 20);
             this.color7.TabIndex = 3;
             this.color7.UseVisualStyleBackColor = false;
             this.color7.Click += new EventHandler(this.color7_Click);
-            this.color6.BackColor = Color.FromArgb(0xed, 0xd3, 0xed);
-            this.color6.FlatAppearance.BorderColor = Color.FromArgb(0xd3, 0x95, 0xd3);
+            this.color6.BackColor = Color.FromArgb(237, 211, 237);
+            this.color6.FlatAppearance.BorderColor = Color.FromArgb(211, 149, 211);
             this.color6.FlatStyle = FlatStyle.Flat;
-            this.color6.Location = new Point(0xd7, 0x3f);
+            this.color6.Location = new Point(215, 63);
             this.color6.Name = "color6";
             this.color6.Size = new Size(20, 20);
             this.color6.TabIndex = 3;
             this.color6.UseVisualStyleBackColor = false;
             this.color6.Click += new EventHandler(this.color6_Click);
-            this.color5.BackColor = Color.FromArgb(0xda, 0xd0, 0xf1);
-            this.color5.FlatAppearance.BorderColor = Color.FromArgb(0x97, 0x7b, 0xd9);
+            this.color5.BackColor = Color.FromArgb(218, 208, 241);
+            this.color5.FlatAppearance.BorderColor = Color.FromArgb(151, 123, 217);
             this.color5.FlatStyle = FlatStyle.Flat;
-            this.color5.Location = new Point(0xbd, 0x3f);
+            this.color5.Location = new Point(189, 63);
             this.color5.Name = "color5";
             this.color5.Size = new Size(20, 20);
             this.color5.TabIndex = 3;
             this.color5.UseVisualStyleBackColor = false;
             this.color5.Click += new EventHandler(this.color5_Click);
-            this.color4.BackColor = Color.FromArgb(200, 0xeb, 250);
-            this.color4.FlatAppearance.BorderColor = Color.FromArgb(0x51, 0xc0, 0xed);
+            this.color4.BackColor = Color.FromArgb(200, 235, 250);
+            this.color4.FlatAppearance.BorderColor = Color.FromArgb(81, 192, 237);
             this.color4.FlatStyle = FlatStyle.Flat;
-            this.color4.Location = new Point(0xa3, 0x3f);
+            this.color4.Location = new Point(163, 63);
             this.color4.Name = "color4";
             this.color4.Size = new Size(20, 20);
             this.color4.TabIndex = 3;
             this.color4.UseVisualStyleBackColor = false;
             this.color4.Click += new EventHandler(this.color4_Click);
-            this.color3.BackColor = Color.FromArgb(0xbb, 0xdf, 0xb1);
-            this.color3.FlatAppearance.BorderColor = Color.FromArgb(0x65, 0xb6, 0x4e);
+            this.color3.BackColor = Color.FromArgb(187, 223, 177);
+            this.color3.FlatAppearance.BorderColor = Color.FromArgb(101, 182, 78);
             this.color3.FlatStyle = FlatStyle.Flat;
-            this.color3.Location = new Point(0x89, 0x3f);
+            this.color3.Location = new Point(137, 63);
             this.color3.Name = "color3";
             this.color3.Size = new Size(20, 20);
             this.color3.TabIndex = 3;
             this.color3.UseVisualStyleBackColor = false;
             this.color3.Click += new EventHandler(this.color3_Click);
-            this.color2.BackColor = Color.FromArgb(0xf2, 0xea, 0x9e);
-            this.color2.FlatAppearance.BorderColor = Color.FromArgb(0xe2, 0xcf, 0x22);
+            this.color2.BackColor = Color.FromArgb(242, 234, 158);
+            this.color2.FlatAppearance.BorderColor = Color.FromArgb(226, 207, 34);
             this.color2.FlatStyle = FlatStyle.Flat;
-            this.color2.Location = new Point(0x6f, 0x3f);
+            this.color2.Location = new Point(111, 63);
             this.color2.Name = "color2";
             this.color2.Size = new Size(20, 20);
             this.color2.TabIndex = 3;
             this.color2.UseVisualStyleBackColor = false;
             this.color2.Click += new EventHandler(this.color2_Click);
-            this.color1.BackColor = Color.FromArgb(0xff, 200, 100);
-            this.color1.FlatAppearance.BorderColor = Color.FromArgb(0xff, 0x96, 0);
+            this.color1.BackColor = Color.FromArgb(255, 200, 100);
+            this.color1.FlatAppearance.BorderColor = Color.FromArgb(255, 150, 0);
             this.color1.FlatStyle = FlatStyle.Flat;
-            this.color1.Location = new Point(0x55, 0x3f);
+            this.color1.Location = new Point(85, 63);
             this.color1.Name = "color1";
             this.color1.Size = new Size(20, 20);
             this.color1.TabIndex = 3;
             this.color1.UseVisualStyleBackColor = false;
             this.color1.Click += new EventHandler(this.color1_Click);
             this.label2.AutoSize = true;
-            this.label2.Location = new Point(0x16, 0x44);
+            this.label2.Location = new Point(22, 68);
             this.label2.Name = "label2";
-            this.label2.Size = new Size(0x39, 12);
+            this.label2.Size = new Size(57, 12);
             this.label2.TabIndex = 1;
             this.label2.Text = "메모 색상";
             this.label1.AutoSize = true;
-            this.label1.Location = new Point(0x16, 0x21);
+            this.label1.Location = new Point(22, 33);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x1d, 12);
+            this.label1.Size = new Size(29, 12);
             this.label1.TabIndex = 1;
             this.label1.Text = "폰트";
             this.cbxFontSize.FormattingEnabled = true;
             this.cbxFontSize.Items.AddRange(new object[] { "8", "9", "10", "11", "12", "14", "16", "18", "20", "22", "24", "26", "28", "36", "48", "72" });
-            this.cbxFontSize.Location = new Point(0xd6, 0x1c);
+            this.cbxFontSize.Location = new Point(214, 28);
             this.cbxFontSize.Name = "cbxFontSize";
-            this.cbxFontSize.Size = new Size(0x31, 20);
+            this.cbxFontSize.Size = new Size(49, 20);
             this.cbxFontSize.TabIndex = 0;
             this.cbxFont.FormattingEnabled = true;
-            this.cbxFont.Location = new Point(0x39, 0x1c);
+            this.cbxFont.Location = new Point(57, 28);
             this.cbxFont.Name = "cbxFont";
-            this.cbxFont.Size = new Size(0x94, 20);
+            this.cbxFont.Size = new Size(148, 20);
             this.cbxFont.TabIndex = 0;
-            base.AutoScaleDimensions = new SizeF(7f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x1cb, 330);
-            base.Controls.Add(this.pnlGeneral);
-            base.Controls.Add(this.pnlMemo);
-            base.Controls.Add(this.btnInitialize);
-            base.Controls.Add(this.btnOK);
-            base.Controls.Add(this.btnCancel);
-            base.Controls.Add(this.btnGeneral);
-            base.Controls.Add(this.panel1);
-            base.FormBorderStyle = FormBorderStyle.FixedDialog;
-            base.MaximizeBox = false;
-            base.MinimizeBox = false;
-            base.Name = "ConfigForm";
+            this.AutoScaleDimensions = new SizeF(7f, 12f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(459, 330);
+            this.Controls.Add(this.pnlGeneral);
+            this.Controls.Add(this.pnlMemo);
+            this.Controls.Add(this.btnInitialize);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.btnCancel);
+            this.Controls.Add(this.btnGeneral);
+            this.Controls.Add(this.panel1);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "ConfigForm";
             this.ShowIcon = false;
-            base.ShowInTaskbar = false;
-            base.StartPosition = FormStartPosition.CenterScreen;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "환경 설정";
-            base.TopMost = true;
-            base.Load += new EventHandler(this.ConfigForm_Load);
-            base.KeyDown += new KeyEventHandler(this.ConfigForm_KeyDown);
+            this.TopMost = true;
+            this.Load += new EventHandler(this.ConfigForm_Load);
+            this.KeyDown += new KeyEventHandler(this.ConfigForm_KeyDown);
             this.panel1.ResumeLayout(false);
             this.pnlGeneral.ResumeLayout(false);
             this.pnlGeneral.PerformLayout();
@@ -723,7 +723,7 @@ namespace SimpleMemo
             ((System.ComponentModel.ISupportInitialize)this.trbOpacity).EndInit();
             this.pnlMemo_1.ResumeLayout(false);
             this.pnlMemo_1.PerformLayout();
-            base.ResumeLayout(false);
+            this.ResumeLayout(false);
         }
 
         protected override CreateParams CreateParams
