@@ -206,31 +206,22 @@ namespace SimpleMemo
             // Opened read-only first so the usual case of an existing entry needs no write access.
             // Writing under HKLM needs administrator rights.
             RegistryKey key = Registry.LocalMachine.OpenSubKey(runKeyPath);
+            bool hasEntry = key.GetValue("Simple Memo") != null;
+            key.Close();
             if (this.ckbStartup.Checked)
             {
                 // An existing entry is left as it is, even if it points to another executable
                 // path.
-                if (key.GetValue("Simple Memo") == null)
+                if (!hasEntry)
                 {
-                    key.Close();
                     // The read-only handle cannot be written, so the key is reopened writable.
                     key = Registry.LocalMachine.OpenSubKey(runKeyPath, true);
                     key.SetValue("Simple Memo", Application.ExecutablePath);
                     key.Close();
                 }
-                else
-                {
-                    key.Close();
-                }
             }
-            else if (key.GetValue("Simple Memo") == null)
+            else if (hasEntry)
             {
-                // Nothing to remove, so no write access is asked for.
-                key.Close();
-            }
-            else
-            {
-                key.Close();
                 key = Registry.LocalMachine.OpenSubKey(runKeyPath, true);
                 // Passing false means no exception is thrown when the entry is absent.
                 key.DeleteValue("Simple Memo", false);
