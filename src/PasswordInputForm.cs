@@ -84,6 +84,7 @@ namespace SimpleMemo
                     this.manager.BtnLockVisible = false;
                     this.manager.ListViewShow();
                 }
+                richTextBox.Dispose();
             }
             this.Close();
         }

@@ -66,6 +66,7 @@ namespace SimpleMemo
                     richTextBox.LoadFile(this.dataFilePath);
                     richTextBox.Text = Encrypt.EncryptString(richTextBox.Rtf, this.txbPassword.Text);
                     richTextBox.SaveFile(this.dataFilePath);
+                    richTextBox.Dispose();
                 }
                 //사용자 폴더의 메모는 잠긴(암호화된) 상태로 둔다
                 this.manager.MemoFold(infoFilePath, this.dataFilePath);
