@@ -334,9 +334,9 @@ namespace SimpleMemo
                 // Colors are stored as ARGB integers, so they round-trip through FromArgb.
                 this.mColor = Color.FromArgb(Convert.ToInt32(FileManager.configMemoValues[2]));
                 this.mBorderColor = Color.FromArgb(Convert.ToInt32(FileManager.configMemoValues[3]));
-                // The stored fraction is scaled back to 0–100, so 0.8 becomes 80. A value outside
-                // that range makes the TrackBar throw.
-                this.trbOpacity.Value = (int)(Convert.ToDouble(FileManager.configMemoValues[4]) * 100.0);
+                // The stored fraction is scaled back to 0–100 and rounded, so 0.8 becomes 80 and 0.57
+                // stays 57. A value outside that range makes the TrackBar throw.
+                this.trbOpacity.Value = (int)Math.Round(Convert.ToDouble(FileManager.configMemoValues[4]) * 100.0);
             }
             this.btnGeneral_Click(sender, e);
             // KeyPreview lets Escape reach ConfigForm_KeyDown even when a child control has focus.

@@ -234,7 +234,7 @@ namespace SimpleMemo.Tests
                 App.Get<CheckBox>(config, "ckbStartup").Checked = true;
                 App.Get<NumericUpDown>(config, "nudAutoSave").Value = 7;
                 App.Get<NumericUpDown>(config, "nudAutoBackup").Value = 3;
-                App.Get<TrackBar>(config, "trbOpacity").Value = 50;
+                App.Get<TrackBar>(config, "trbOpacity").Value = 57;
                 App.Click(config, "btnMemo");
                 App.Click(config, "color3");
                 App.Get<ComboBox>(config, "cbxFontSize").Text = "13";
@@ -243,13 +243,16 @@ namespace SimpleMemo.Tests
                 Assert.Null(App.Open<ConfigForm>());
                 Assert.Equal(Application.ExecutablePath, RunKey().GetValue("Simple Memo"));
                 Assert.Equal(7 * 60000, App.Tray.SaveTimer.Interval);
-                Assert.Equal(0.5, App.Notes.Single().Opacity);
+                Assert.Equal(0.57, App.Notes.Single().Opacity, 2);
                 Assert.Equal(new[] { "True", "True", "True", "7", "True", "3" }, FileManager.ReadConfigGeneral(ConfigForm.configPath).Take(6));
                 Assert.Equal(new[] { "굴림", "13", Color.FromArgb(187, 223, 177).ToArgb().ToString() }, FileManager.ReadConfigMemo(ConfigForm.configPath).Take(3));
 
                 App.Click(App.Tray, "newTrayMenuItem");
                 Assert.Equal(Color.FromArgb(187, 223, 177).ToArgb(), App.Notes.Single(x => x.Title == "메모1").TitleBarColor.ToArgb());
                 Assert.Equal(13, App.Notes.Single(x => x.Title == "메모1").MemoFont.Size);
+
+                App.Click(App.Tray, "ConfigTrayMenuItem");
+                Assert.Equal(57, App.Get<TrackBar>(App.Open<ConfigForm>(), "trbOpacity").Value);
             });
         }
 
