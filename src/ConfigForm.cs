@@ -170,6 +170,14 @@ namespace SimpleMemo
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            // A new note reads the size with Convert.ToSingle, so an empty font or a size that is
+            // no number above 0 is refused here and nothing is applied or written.
+            float fontSize;
+            if (this.cbxFont.Text == "" || !float.TryParse(this.cbxFontSize.Text, out fontSize) || fontSize <= 0)
+            {
+                MessageBox.Show("글꼴과 글자 크기를 확인해주세요.");
+                return;
+            }
             this.StartupCheck();
             if (this.ckbAutoSave.Checked)
             {

@@ -279,6 +279,16 @@ namespace SimpleMemo.Tests
                 App.Click(App.Open<ConfigForm>(), "btnOK");
                 Assert.Null(RunKey().GetValue("Simple Memo"));
                 Assert.False(App.Tray.SaveTimer.Enabled);
+
+                // A cleared size box is refused: the dialog stays open and nothing is written.
+                App.Click(App.Tray, "ConfigTrayMenuItem");
+                App.Get<ComboBox>(App.Open<ConfigForm>(), "cbxFontSize").Text = "";
+                App.Click(App.Open<ConfigForm>(), "btnOK");
+                Assert.Equal("글꼴과 글자 크기를 확인해주세요.", Dialogs.Messages.Last());
+                Assert.NotNull(App.Open<ConfigForm>());
+                Assert.Equal("10", FileManager.ReadConfigMemo(ConfigForm.configPath)[1]);
+                App.Click(App.Tray, "newTrayMenuItem");
+                Assert.Equal(10, App.Notes.Single(x => x.Title == "메모1").MemoFont.Size);
             });
         }
 
